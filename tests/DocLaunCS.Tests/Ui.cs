@@ -1,0 +1,125 @@
+// Test helpers: start the program's main form with its own folder (where it keeps its data files)
+// pointed at a folder of the tests, call its handlers, and answer the modal windows it opens
+// (message boxes and dialogs) as a user would.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DocLaunCS;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DocLaunCS.Tests
+{
+    internal static class Ui
+    {
+        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        /// <summary>
+        /// The program's folder for the tests. Under the test host Application.StartupPath is the
+        /// host's own folder, so Start points the program's folder fields here instead.
+        /// </summary>
+        public static readonly string Dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "app");
+
+        /// <summary>Empties the program's folder so that the next start is a first start.</summary>
+        public static void Clean()
+        {
+            if (Directory.Exists(Dir)) Directory.Delete(Dir, true);
+            Directory.CreateDirectory(Dir);
+        }
+
+        /// <summary>Starts the main form (Load, shareware notice, Shown) and returns it.</summary>
+        public static DocLaun Start(List<string> seen = null)
+        {
+            DocLaun f = new DocLaun();
+            Set(f, "m_selfpath", Dir);
+            object shc = Get<object>(f, "m_ShcMng");
+            Set(shc, "m_ShcFileFolder", Dir);
+            Call(shc, "ShortcutRead");
+            object proj = Get<object>(f, "m_ProjMng");
+            Set(proj, "m_ProjFileFolder", Dir);
+            Call(proj, "ProjectRead");
+            Run(() => { f.Show(); Application.DoEvents(); }, null, seen);
+            return f;
+        }
+
+        /// <summary>Ends the program through 終了, which writes the data files.</summary>
+        public static void Exit(DocLaun f)
+        {
+            Run(() => Call(f, "meExit_Click", f, EventArgs.Empty));
+            f.Dispose();
+        }
+
+        public static object Call(object o, string method, params object[] args)
+        {
+            try { return o.GetType().GetMethod(method, All, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        public static void Set(object o, string field, object value)
+        {
+            o.GetType().GetField(field, All).SetValue(o, value);
+        }
+
+        public static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, All).GetValue(o);
+        }
+
+        /// <summary>The text of a message box, or the caption of any other window.</summary>
+        public static string TextOf(Form f)
+        {
+            FieldInfo fi = f.GetType().GetField("msgbox_text", All);
+            return f.Text + "|" + (fi != null ? (string)fi.GetValue(f) : "");
+        }
+
+        /// <summary>
+        /// Runs act; each modal window that opens meanwhile is noted in seen (caption|text) and
+        /// handed to answer. Without an answer, or when answer returns false, the window is closed
+        /// with its first button (OK / はい).
+        /// </summary>
+        public static void Run(Action act, Func<Form, bool> answer = null, List<string> seen = null)
+        {
+            HashSet<Form> done = new HashSet<Form>();
+            Timer t = new Timer();
+            t.Interval = 50;
+            t.Tick += (s, e) => {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Modal || !f.Visible || done.Contains(f)) continue;
+                    done.Add(f);
+                    if (seen != null) seen.Add(TextOf(f));
+                    if (answer == null || !answer(f)) Press(f, null);
+                }
+            };
+            t.Start();
+            try { act(); }
+            finally { t.Stop(); t.Dispose(); }
+        }
+
+        /// <summary>Clicks the button with the given text on f, or its first button when text is null.</summary>
+        public static void Press(Form f, string text)
+        {
+            Button b = Controls(f).OfType<Button>().Where(x => x.Visible)
+                .OrderBy(x => x.TabIndex).FirstOrDefault(x => text == null || x.Text.Contains(text));
+            if (b != null) b.PerformClick();
+            else f.DialogResult = DialogResult.OK;
+        }
+
+        public static IEnumerable<Control> Controls(Control c)
+        {
+            foreach (Control x in c.Controls)
+            {
+                yield return x;
+                foreach (Control y in Controls(x)) yield return y;
+            }
+        }
+
+        public static T Find<T>(Control c, string name) where T : Control
+        {
+            return Controls(c).OfType<T>().First(x => x.Name == name);
+        }
+    }
+}
