@@ -167,6 +167,8 @@ namespace DocLaunCS
             this.cbNo.Name = "cbNo";
             this.cbNo.Size = new System.Drawing.Size(44, 20);
             this.cbNo.TabIndex = 8;
+            this.cbNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txNo_KeyDown);
+            this.cbNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txNo_KeyPress);
             // 
             // laGrpPage
             // 

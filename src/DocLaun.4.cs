@@ -577,7 +577,7 @@ namespace DocLaunCS
         private void clGroupBox_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             // オプションで排他がない & [全て]以外
-            if ((DocLaunCfgs.flgGroupOnlyOne == false) && e.Index != 0)
+            if ((DocLaunCfgs.flgGroupOnlyOne == false) && e.Index != 1)
             {
                 if (e.NewValue == CheckState.Checked)
                 {

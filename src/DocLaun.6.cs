@@ -74,8 +74,8 @@ namespace DocLaunCS
 						string srcline = (string)clGroupBox.Items[j] ;
 						// Each group list item starts with its three-digit id, which is compared
 						// with the saved id.
-						nRead = System.Convert.ToInt32( srcline.Substring(0,3) ) ;
-						if( nIdx == nRead )
+						int iGr0 = System.Convert.ToInt32( srcline.Substring(0,3) ) ;
+						if( nIdx == iGr0 )
 						{
 							clGroupBox.SetItemChecked(j,true) ;
 							break ;
@@ -648,6 +648,10 @@ namespace DocLaunCS
 			else
 			{
 				errmsg = errmsg + "◆ドキュメント項目の指定がなされていません。\r\n" ;
+			}
+			if( errmsg.Length > 0 )
+			{
+				MessageBox.Show(errmsg, "リンク作成・インフォメーション", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 		}
 
