@@ -17,18 +17,14 @@ namespace DocLaunCS.Tests
         {
             Ui.Run(() => Ui.Call(f, "meSendToEdit_Click", f, EventArgs.Empty), d => {
                 if (!(d is CSendToDlg)) return false;
-                // Posted, so that a message box the dialog opens is answered by Ui.Run's timer,
-                // which does not fire again while it is still in this answer.
-                d.BeginInvoke((Action)(() => {
-                    foreach (string[] r in rows)
-                    {
-                        Ui.Find<ComboBox>(d, "cbNo").Text = r[0];
-                        Ui.Find<TextBox>(d, "txSendName").Text = r[1];
-                        Ui.Find<TextBox>(d, "txSendFolder").Text = r[2];
-                        Ui.Press(d, "書出し");
-                    }
-                    Ui.Press(d, press);
-                }));
+                foreach (string[] r in rows)
+                {
+                    Ui.Find<ComboBox>(d, "cbNo").Text = r[0];
+                    Ui.Find<TextBox>(d, "txSendName").Text = r[1];
+                    Ui.Find<TextBox>(d, "txSendFolder").Text = r[2];
+                    Ui.Press(d, "書出し");
+                }
+                Ui.Press(d, press);
                 return true;
             }, seen);
         }

@@ -91,7 +91,10 @@ namespace DocLaunCS.Tests
                     if (!f.Modal || !f.Visible || done.Contains(f)) continue;
                     done.Add(f);
                     if (seen != null) seen.Add(TextOf(f));
-                    if (answer == null || !answer(f)) Press(f, null);
+                    // Posted, so that this tick returns and the timer goes on answering the
+                    // windows that the answer itself opens.
+                    Form g = f;
+                    g.BeginInvoke((Action)(() => { if (answer == null || !answer(g)) Press(g, null); }));
                 }
             };
             t.Start();
