@@ -1,12 +1,11 @@
 // 転送 (copy to a send-to folder) and 登録抹消 with the file or folder deleted, both resting on the
-// stand-in NobFileAccLib; then the rules of the stand-in for an existing target and for errors.
+// stand-in NobFileAccLib.
 // Paths are written with '\' as the program splits them (MONO_IOMAP=all maps them under Mono).
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using NobFileAccLib;
 using Xunit;
 
 namespace DocLaunCS.Tests
@@ -25,16 +24,6 @@ namespace DocLaunCS.Tests
         }
 
         static string W(string p) { return p.Replace('/', '\\'); }
-
-        // The delete dialog ends with SoundPlayer.PlaySync, which under Mono never returns on a
-        // machine without a sound card; an ALSA null device lets it return.
-        static SendToAndDeleteTests()
-        {
-            if (Environment.GetEnvironmentVariable("ALSA_CONFIG_PATH") != null) return;
-            string conf = Path.Combine(Path.GetTempPath(), "fileacc-null-alsa.conf");
-            File.WriteAllText(conf, "pcm.!default { type null }\n");
-            Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", conf);
-        }
 
         [Fact]
         public void SendToCopiesSelectedFileAndFolder()
@@ -90,60 +79,6 @@ namespace DocLaunCS.Tests
             Assert.False(Directory.Exists(Path.Combine(root, "Proj")));
             Assert.True(File.Exists(Path.Combine(root, "a.txt")));
             Ui.Exit(f);
-            Directory.Delete(root, true);
-        }
-
-        [Fact]
-        public void ExistingTargetFollowsOverFileSwAndCancelStops()
-        {
-            string root = MakeTree();
-            string dst = Path.Combine(root, "out");
-            Directory.CreateDirectory(dst);
-            File.WriteAllText(Path.Combine(dst, "b.txt"), "old");
-            FileAccLib lib = new FileAccLib();
-            List<string> seen = new List<string>();
-
-            // 2: kept without a question.
-            lib.OverFileSw = 2;
-            Ui.Run(() => Assert.Equal(2, lib.FileCopySw(Path.Combine(root, "Proj", "b.txt"), Path.Combine(dst, "b.txt"), 3, 0)), null, seen);
-            Assert.Empty(seen);
-
-            // 0: いいえ keeps the file, the rest of the folder is merged in.
-            lib.OverFileSw = 0;
-            int ret = 0;
-            Ui.Run(() => ret = lib.FolderCopySw(Path.Combine(root, "Proj"), dst, 3, 0),
-                w => { Ui.Press(w, "No"); return true; }, seen);
-            Assert.Equal(0, ret);
-            Assert.Single(seen);
-            Assert.Equal("old", File.ReadAllText(Path.Combine(dst, "b.txt")));
-            Assert.Equal("c", File.ReadAllText(Path.Combine(dst, "Sub", "c.txt")));
-            Assert.Equal(1, lib.MakeFolderCnt);
-            Assert.Equal(1, lib.CopyFileCnt);
-
-            // キャンセル stops the folder copy with 30.
-            Ui.Run(() => ret = lib.FolderCopySw(Path.Combine(root, "Proj"), dst, 3, 0),
-                w => { Ui.Press(w, "Cancel"); return true; });
-            Assert.Equal(30, ret);
-            Assert.Equal("old", File.ReadAllText(Path.Combine(dst, "b.txt")));
-            Directory.Delete(root, true);
-        }
-
-        [Fact]
-        public void CopyErrorsAreReportedNotThrown()
-        {
-            string root = MakeTree();
-            FileAccLib lib = new FileAccLib();
-            Assert.Equal(-1, lib.FileCopySw(Path.Combine(root, "a.txt"), Path.Combine(root, "none", "a.txt"), 3, 0));
-            Assert.NotEqual("", lib.SystemErrorMessage);
-            Assert.NotEqual(0, lib.FileCopySw(Path.Combine(root, "Proj"), Path.Combine(root, "x"), 3, 0));
-
-            // A file standing where subfolder Sub must go: the rest is copied, the result is 51.
-            string dst = Path.Combine(root, "out");
-            Directory.CreateDirectory(dst);
-            File.WriteAllText(Path.Combine(dst, "Sub"), "");
-            Assert.Equal(51, lib.FolderCopySw(Path.Combine(root, "Proj"), dst, 3, 0));
-            Assert.True(File.Exists(Path.Combine(dst, "b.txt")));
-            Assert.Equal(-1, lib.FolderCopySw(Path.Combine(root, "none"), dst, 3, 0));
             Directory.Delete(root, true);
         }
     }

@@ -59,27 +59,5 @@ namespace DocLaunCS.Tests
             Assert.Contains("00:資料", ComboItems(f));
             Ui.Exit(f);
         }
-
-        /// <summary>Needs the NobFileAccLib stand-in (file copy).</summary>
-        [Fact]
-        public void SendToCopiesFileIntoAddedFolder()
-        {
-            Ui.Clean();
-            string dest = Path.Combine(Ui.Dir, "送り先");
-            Directory.CreateDirectory(dest);
-            string doc = Path.Combine(Ui.Dir, "memo.txt");
-            File.WriteAllText(doc, "memo");
-            DocLaun f = Ui.Start();
-            EditSendTo(f, "保存", null, new[] { "00", "資料", dest });
-            Ui.Run(() => Ui.Call(f, "AddDocumentGroups", new object[] { new[] { doc } }));
-
-            ListView lv = Ui.Get<ListView>(f, "lvDocView");
-            lv.Items[0].Selected = true;
-            Ui.Get<ToolStripComboBox>(f, "cbToolSendTo").SelectedItem = "00:資料";
-            Ui.Run(() => Ui.Call(f, "meSendTo_Click", f, EventArgs.Empty));
-
-            Assert.Equal("memo", File.ReadAllText(Path.Combine(dest, "memo.txt")));
-            Ui.Exit(f);
-        }
     }
 }

@@ -23,6 +23,16 @@ namespace DocLaunCS.Tests
         /// </summary>
         public static readonly string Dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "app");
 
+        // The dialogs' sounds (SoundPlayer.PlaySync) never return under Mono on a machine without
+        // a sound card; an ALSA null device lets them play to nothing.
+        static Ui()
+        {
+            if (Environment.GetEnvironmentVariable("ALSA_CONFIG_PATH") != null) return;
+            string conf = Path.Combine(Path.GetTempPath(), "doclaun-null-alsa.conf");
+            File.WriteAllText(conf, "pcm.!default { type null }\n");
+            Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", conf);
+        }
+
         /// <summary>Empties the program's folder so that the next start is a first start.</summary>
         public static void Clean()
         {
