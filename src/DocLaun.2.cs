@@ -1042,8 +1042,7 @@ namespace DocLaunCS
                         }
                     }
                     Process proc = new Process();
-                    // The tool path is put in quotes so that paths with spaces work.
-                    proc.StartInfo.FileName = "\"" + path + "\"";
+                    proc.StartInfo.FileName = path;
                     proc.StartInfo.Arguments = str;
                     if (pitem.m_refitem[toolno - 1].toolsize == 1)
                     {
