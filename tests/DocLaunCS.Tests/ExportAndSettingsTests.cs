@@ -12,8 +12,9 @@ namespace DocLaunCS.Tests
     public class ExportAndSettingsTests
     {
         /// <summary>
-        /// Runs an export handler, types a file name into the save dialog and presses Save (and
-        /// answers any message box with its first button); returns the CSV's lines read as Shift-JIS.
+        /// Runs an export handler, types a file name into the save dialog (Mono's: the file-name box
+        /// is the combo holding the proposed .csv name) and presses Save; any message box gets its
+        /// first button. Returns the CSV's lines read as Shift-JIS.
         /// </summary>
         static string[] Export(DocLaun f, string handler, List<string> seen = null)
         {
@@ -30,6 +31,7 @@ namespace DocLaunCS.Tests
             return text.Substring(0, text.Length - 2).Split(new[] { "\r\n" }, StringSplitOptions.None);
         }
 
+        /// <summary>Registers a new file in group 000 and returns its folder as the list shows it.</summary>
         static string Register(DocLaun f, string name)
         {
             string dir = Path.Combine(Ui.Dir, "docs");
