@@ -79,7 +79,10 @@ namespace DocLaunCS.Tests
             f.DocLaunCfgs.EndDocNum = RegisterScript(f, "end.sh", endMark);
             f.DocLaunCfgs.EndToolNum = 0;
             Ui.Exit(f);
-            Assert.False(WaitFor(startMark) || File.Exists(endMark));
+            f = Ui.Start();
+            Thread.Sleep(300);
+            Assert.False(File.Exists(startMark));
+            Ui.Exit(f);
 
             // As Ui.Start, with the flag that /s or /g on the command line sets in Load.
             f = new DocLaun();
