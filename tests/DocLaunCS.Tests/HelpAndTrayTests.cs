@@ -84,11 +84,8 @@ namespace DocLaunCS.Tests
             Assert.False(File.Exists(startMark));
             Ui.Exit(f);
 
-            // As Ui.Start, with the flag that /s or /g on the command line sets in Load.
-            f = new DocLaun();
-            Ui.Set(f, "m_selfpath", Ui.Dir);
-            Ui.Set(f, "m_CmdStartDocFlg", true);
-            Ui.Run(() => { f.Show(); Application.DoEvents(); });
+            // With the flag that /s or /g on the command line sets in Load.
+            f = Ui.Start(null, x => Ui.Set(x, "m_CmdStartDocFlg", true));
             Assert.True(WaitFor(startMark));
             Assert.False(File.Exists(endMark));
 

@@ -40,8 +40,11 @@ namespace DocLaunCS.Tests
             Directory.CreateDirectory(Dir);
         }
 
-        /// <summary>Starts the main form (Load, shareware notice, Shown) and returns it.</summary>
-        public static DocLaun Start(List<string> seen = null)
+        /// <summary>
+        /// Starts the main form (Load, shareware notice, Shown) and returns it; before, if given,
+        /// runs on the form just ahead of Show.
+        /// </summary>
+        public static DocLaun Start(List<string> seen = null, Action<DocLaun> before = null)
         {
             DocLaun f = new DocLaun();
             Set(f, "m_selfpath", Dir);
@@ -51,6 +54,7 @@ namespace DocLaunCS.Tests
             object proj = Get<object>(f, "m_ProjMng");
             Set(proj, "m_ProjFileFolder", Dir);
             Call(proj, "ProjectRead");
+            if (before != null) before(f);
             Run(() => { f.Show(); Application.DoEvents(); }, null, seen);
             return f;
         }
