@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -17,17 +16,9 @@ namespace DocLaunCS.Tests
         /// <summary>Registers an executable script (the host runs it as its own program) that writes mark; returns its number.</summary>
         static int RegisterScript(DocLaun f, string name, string mark)
         {
-            string p = Path.Combine(Ui.Dir, name);
-            File.WriteAllText(p, "#!/bin/sh\necho run > '" + mark + "'\n");
-            Process.Start("chmod", "+x " + p).WaitForExit();
+            string p = Ui.Script(name, "echo run > '" + mark + "'");
             Ui.Run(() => Ui.Call(f, "AddDocument", 0, 0, new[] { p.Replace('/', '\\') }));
             return int.Parse(Ui.Get<ListView>(f, "lvDocView").SelectedItems[0].Text);
-        }
-
-        static bool WaitFor(string path)
-        {
-            for (int i = 0; i < 60 && !File.Exists(path); i++) Thread.Sleep(50);
-            return File.Exists(path);
         }
 
         static void Later(int ms, Action act)
@@ -86,13 +77,13 @@ namespace DocLaunCS.Tests
 
             // With the flag that /s or /g on the command line sets in Load.
             f = Ui.Start(null, x => Ui.Set(x, "m_CmdStartDocFlg", true));
-            Assert.True(WaitFor(startMark));
+            Assert.NotNull(Ui.WaitRead(startMark));
             Assert.False(File.Exists(endMark));
 
             File.Delete(Cfg);
             Ui.Run(() => Ui.Call(f, "meExit_MouseDown", Ui.Get<ToolStripMenuItem>(f, "meExit"),
                 new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
-            Assert.True(WaitFor(endMark));
+            Assert.NotNull(Ui.WaitRead(endMark));
             Assert.True(f.IsDisposed);
             Assert.True(File.Exists(Cfg));
         }

@@ -1,8 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -27,8 +25,7 @@ namespace DocLaunCS.Tests
             Ui.Clean();
             // Under Mono the "standard program" of an executable file is the file itself.
             string ran = Path.Combine(Ui.Dir, "ran.txt");
-            File.WriteAllText(Path.Combine(Ui.Dir, "run.sh"), "#!/bin/sh\necho ran > '" + ran + "'\n");
-            Process.Start("chmod", "+x " + Path.Combine(Ui.Dir, "run.sh")).WaitForExit();
+            Ui.Script("run.sh", "echo ran > '" + ran + "'");
             DocLaun f = Ui.Start();
             Ui.Call(f, "AddDocumentGroups", (object)new[] { Ui.Dir + "\\run.sh" });
 
@@ -51,8 +48,7 @@ namespace DocLaunCS.Tests
             f = Ui.Start();
             Assert.Equal(new[] { "0000[0] 起動" }, Texts(f, "meToolShortcut"));
             Ui.Get<ToolStripMenuItem>(f, "meToolShortcut").DropDownItems[0].PerformClick();
-            for (int i = 0; i < 100 && !File.Exists(ran); i++) Thread.Sleep(50);
-            Assert.True(File.Exists(ran));
+            Assert.NotNull(Ui.WaitRead(ran));
             Ui.Exit(f);
         }
 

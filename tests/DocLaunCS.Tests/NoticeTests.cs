@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
@@ -51,11 +50,8 @@ namespace DocLaunCS.Tests
         void Run()
         {
             Ui.Clean();
-            string script = Path.Combine(Ui.Dir, "open.sh");
-            string doc = script.Replace('/', '\\');
             string mark = Path.Combine(Ui.Dir, "opened.txt");
-            File.WriteAllText(script, "#!/bin/sh\ntouch '" + mark + "'\n");
-            Process.Start("chmod", "+x " + script).WaitForExit();
+            string doc = Ui.Script("open.sh", "touch '" + mark + "'").Replace('/', '\\');
 
             DocLaun f = Ui.Start();
             Ui.Run(() => Ui.Call(f, "lvDocView_DragDrop", f, new DragEventArgs(
@@ -79,8 +75,7 @@ namespace DocLaunCS.Tests
             Assert.Contains("【 山田 】\r\n会議資料を更新しました。\r\n>> ドキュメントNo.0(" + doc + ") が実行されました <<", log);
             Assert.Contains("【 鈴木 】\r\n第二形式の通知\r\n>> アクションは指定されていません。 <<", log);
 
-            for (int i = 0; i < 100 && !File.Exists(mark); i++) Thread.Sleep(50);
-            Assert.True(File.Exists(mark));
+            Assert.NotNull(Ui.WaitRead(mark));
 
             Thread receiver = Ui.Get<Thread>(Ui.Get<CNetUtil>(f, "Nobnet"), "work");
             Ui.Exit(f);

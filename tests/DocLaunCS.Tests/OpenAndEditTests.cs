@@ -3,10 +3,8 @@
 // Paths are registered with '\' as the program splits them (MONO_IOMAP=all maps them under Mono).
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -27,17 +25,7 @@ namespace DocLaunCS.Tests
         /// <summary>An executable script that writes its arguments to outf.</summary>
         static string Script(string name, string outf)
         {
-            string p = Path.Combine(Ui.Dir, name);
-            File.WriteAllText(p, "#!/bin/sh\nprintf '%s' \"$*\" > '" + outf + "'\n");
-            Process.Start("chmod", "+x " + p).WaitForExit();
-            return p;
-        }
-
-        static string WaitRead(string path)
-        {
-            for (int i = 0; i < 100 && !File.Exists(path); i++) Thread.Sleep(50);
-            Thread.Sleep(100);
-            return File.Exists(path) ? File.ReadAllText(path).Trim() : null;
+            return Ui.Script(name, "printf '%s' \"$*\" > '" + outf + "'");
         }
 
         static DocLaun StartWith(params string[] paths)
@@ -75,7 +63,7 @@ namespace DocLaunCS.Tests
             List<string> seen = new List<string>();
             Ui.Run(() => Ui.Call(f, "lvDocView_DoubleClick", f, EventArgs.Empty), null, seen);
 
-            Assert.Equal("", WaitRead(outf));
+            Assert.Equal("", Ui.WaitRead(outf));
             Assert.Empty(seen);
             Ui.Exit(f);
         }
@@ -110,7 +98,7 @@ namespace DocLaunCS.Tests
 
             List<string> seen = new List<string>();
             Ui.Run(() => Ui.Call(f, "btOpenItem2_MouseDown", bt2, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)), null, seen);
-            Assert.Equal(memo, WaitRead(outf));
+            Assert.Equal(memo, Ui.WaitRead(outf));
             Assert.Empty(seen);
             Ui.Exit(f);
         }
@@ -134,7 +122,7 @@ namespace DocLaunCS.Tests
             List<string> seen = new List<string>();
             Ui.Run(() => Ui.Call(f, "meOpenFolder_Click", f, EventArgs.Empty), null, seen);
 
-            Assert.Equal(W(Path.Combine(Ui.Dir, "docs")), WaitRead(outf));
+            Assert.Equal(W(Path.Combine(Ui.Dir, "docs")), Ui.WaitRead(outf));
             Assert.Empty(seen);
             Ui.Exit(f);
         }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -16,11 +14,9 @@ namespace DocLaunCS.Tests
             Ui.Clean();
             // The program splits paths at '\' (its extension comes from there); MONO_IOMAP maps them.
             string doc = Ui.Dir + "\\memo.rxt";
-            string tool = Path.Combine(Ui.Dir, "tool.sh");
             string outf = Path.Combine(Ui.Dir, "args.txt");
             File.WriteAllText(doc, "memo");
-            File.WriteAllText(tool, "#!/bin/sh\nprintf '%s' \"$*\" > '" + outf + "'\n");
-            Process.Start("chmod", "+x " + tool).WaitForExit();
+            string tool = Ui.Script("tool.sh", "printf '%s' \"$*\" > '" + outf + "'");
 
             DocLaun f = Ui.Start();
             List<string> seen = new List<string>();
@@ -39,23 +35,16 @@ namespace DocLaunCS.Tests
             Assert.Equal(new[] { "拡張子関連付けの編集|" }, seen);
 
             Ui.Run(() => Ui.Call(f, "meOpenItem1_Click", f, EventArgs.Empty), null, seen);
-            Assert.Equal("-v " + doc, WaitRead(outf));
+            Assert.Equal("-v " + doc, Ui.WaitRead(outf));
             Ui.Exit(f);
 
             File.Delete(outf);
             f = Ui.Start();
             Ui.Get<ListView>(f, "lvDocView").Items[0].Selected = true;
             Ui.Run(() => Ui.Call(f, "meOpenItem1_Click", f, EventArgs.Empty), null, seen);
-            Assert.Equal("-v " + doc, WaitRead(outf));
+            Assert.Equal("-v " + doc, Ui.WaitRead(outf));
             Ui.Exit(f);
             Assert.Single(seen);
-        }
-
-        static string WaitRead(string path)
-        {
-            for (int i = 0; i < 100 && !File.Exists(path); i++) Thread.Sleep(50);
-            Thread.Sleep(100);
-            return File.ReadAllText(path).Trim();
         }
     }
 }

@@ -41,6 +41,27 @@ namespace DocLaunCS.Tests
         }
 
         /// <summary>
+        /// Writes an executable shell script with the given body in the program's folder and
+        /// returns its path. Under Mono the standard program of an executable file is the file
+        /// itself, so it serves as a document that can be opened, or as a tool.
+        /// </summary>
+        public static string Script(string name, string body)
+        {
+            string p = Path.Combine(Dir, name);
+            File.WriteAllText(p, "#!/bin/sh\n" + body + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + p).WaitForExit();
+            return p;
+        }
+
+        /// <summary>Waits up to 5 s for a file that a started program writes; its text, or null.</summary>
+        public static string WaitRead(string path)
+        {
+            for (int i = 0; i < 100 && !File.Exists(path); i++) System.Threading.Thread.Sleep(50);
+            System.Threading.Thread.Sleep(100);
+            return File.Exists(path) ? File.ReadAllText(path).Trim() : null;
+        }
+
+        /// <summary>
         /// Starts the main form (Load, shareware notice, Shown) and returns it; before, if given,
         /// runs on the form just ahead of Show.
         /// </summary>
