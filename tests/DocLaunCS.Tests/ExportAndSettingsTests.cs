@@ -34,13 +34,10 @@ namespace DocLaunCS.Tests
         /// <summary>Registers a new file in group 000 and returns its folder as the list shows it.</summary>
         static string Register(DocLaun f, string name)
         {
-            string dir = Path.Combine(Ui.Dir, "docs");
-            Directory.CreateDirectory(dir);
-            string p = Path.Combine(dir, name);
-            File.WriteAllText(p, name);
-            Ui.Run(() => Ui.Call(f, "AddDocument", 0, 0, new[] { p.Replace('/', '\\') }));
+            string p = Ui.Doc(name);
+            Ui.Run(() => Ui.Call(f, "AddDocument", 0, 0, new[] { p }));
             Ui.Call(f, "FilterView");
-            return dir.Replace('/', '\\');
+            return p.Substring(0, p.LastIndexOf('\\'));
         }
 
         static string[] Items(DocLaun f, string box)

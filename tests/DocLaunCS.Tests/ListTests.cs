@@ -10,19 +10,9 @@ namespace DocLaunCS.Tests
     /// <summary>The document list: 追加登録, filters, group pages, sort, select all, path to clipboard, the 20-document limit.</summary>
     public class ListTests
     {
-        /// <summary>Makes a document and returns its path as Windows writes it (MONO_IOMAP=all maps it).</summary>
-        static string MakeFile(string name)
-        {
-            string dir = Path.Combine(Ui.Dir, "docs");
-            Directory.CreateDirectory(dir);
-            string p = Path.Combine(dir, name);
-            File.WriteAllText(p, name);
-            return p.Replace('/', '\\');
-        }
-
         static string[] Register(DocLaun f, int page, int grp, params string[] names)
         {
-            string[] paths = names.Select(MakeFile).ToArray();
+            string[] paths = names.Select(Ui.Doc).ToArray();
             Ui.Run(() => Ui.Call(f, "AddDocument", page, grp, paths));
             return paths;
         }
@@ -129,7 +119,7 @@ namespace DocLaunCS.Tests
         {
             Ui.Clean();
             DocLaun f = Ui.Start();
-            string[] paths = Enumerable.Range(1, 21).Select(i => MakeFile("f" + i + ".txt")).ToArray();
+            string[] paths = Enumerable.Range(1, 21).Select(i => Ui.Doc("f" + i + ".txt")).ToArray();
             List<string> seen = new List<string>();
 
             Ui.Run(() => Ui.Call(f, "AddDocumentGroups", (object)paths), null, seen);

@@ -10,16 +10,6 @@ namespace DocLaunCS.Tests
     /// <summary>Jobs that hung on a wrong join or slip: projects, the broken-link view, the editors' No box, the easy link.</summary>
     public class MendTests
     {
-        /// <summary>Makes a document and returns its path as Windows writes it (MONO_IOMAP=all maps it).</summary>
-        static string MakeFile(string name)
-        {
-            string dir = Path.Combine(Ui.Dir, "docs");
-            Directory.CreateDirectory(dir);
-            string p = Path.Combine(dir, name);
-            File.WriteAllText(p, name);
-            return p.Replace('/', '\\');
-        }
-
         static void Register(DocLaun f, params string[] paths)
         {
             Ui.Run(() => Ui.Call(f, "AddDocument", 0, 0, paths));
@@ -54,7 +44,7 @@ namespace DocLaunCS.Tests
         {
             Ui.Clean();
             DocLaun f = Ui.Start();
-            string good = MakeFile("good.txt"), gone = MakeFile("gone.txt");
+            string good = Ui.Doc("good.txt"), gone = Ui.Doc("gone.txt");
             Register(f, good, gone);
             File.Delete(gone);
             f.DocLaunCfgs.flgGroupOnlyOne = false;
@@ -101,7 +91,7 @@ namespace DocLaunCS.Tests
         {
             Ui.Clean();
             DocLaun f = Ui.Start();
-            string gone = MakeFile("gone.txt");
+            string gone = Ui.Doc("gone.txt");
             Register(f, gone);
             File.Delete(gone);
             Ui.Get<ListView>(f, "lvDocView").Items[0].Selected = true;

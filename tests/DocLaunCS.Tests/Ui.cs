@@ -41,6 +41,19 @@ namespace DocLaunCS.Tests
         }
 
         /// <summary>
+        /// Makes a document in the folder docs of the program's folder and returns its path
+        /// written with '\', as the program splits paths (MONO_IOMAP=all maps it to the file).
+        /// </summary>
+        public static string Doc(string name)
+        {
+            string dir = Path.Combine(Dir, "docs");
+            Directory.CreateDirectory(dir);
+            string p = Path.Combine(dir, name);
+            File.WriteAllText(p, name);
+            return p.Replace('/', '\\');
+        }
+
+        /// <summary>
         /// Writes an executable shell script with the given body in the program's folder and
         /// returns its path. Under Mono the standard program of an executable file is the file
         /// itself, so it serves as a document that can be opened, or as a tool.
