@@ -628,13 +628,13 @@ namespace DocLaunCS
             int itemCnt;
             itemCnt = clExtBox.Items.Count;
             if(itemCnt > 0) {
-                foreach(int cbIdx in clExtBox.CheckedIndices) {
+                for(int cbIdx = 0; cbIdx < itemCnt; cbIdx++) {
                     clExtBox.SetItemChecked(cbIdx, false);
                 }
             }
             itemCnt = clGroupBox.Items.Count;
             if(itemCnt > 0) {
-                foreach(int cbIdx in clGroupBox.CheckedIndices) {
+                for(int cbIdx = 0; cbIdx < itemCnt; cbIdx++) {
                     clGroupBox.SetItemChecked(cbIdx, false);
                 }
             }

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace DocLaunCS.Tests
 {
-    /// <summary>Jobs that hung on a wrong join or slip: projects, the broken-link view, the editors' No box, the easy link.</summary>
+    /// <summary>Jobs that hung on a wrong join or slip: projects, the project editor, the broken-link view, the editors' No box, the easy link.</summary>
     public class MendTests
     {
         static void Register(DocLaun f, params string[] paths)
@@ -36,6 +36,47 @@ namespace DocLaunCS.Tests
             Assert.Equal(1, Ui.Get<ComboBox>(f, "cbGrpPage").SelectedIndex);
             CheckedListBox groups = Ui.Get<CheckedListBox>(f, "clGroupBox");
             Assert.Equal(new[] { "101:お気に入り", "102:その他" }, groups.CheckedItems.Cast<string>().ToArray());
+            Ui.Exit(f);
+        }
+
+        [Fact]
+        public void ProjectEditorLoadsOneProjectAfterAnother()
+        {
+            Ui.Clean();
+            DocLaun f = Ui.Start();
+            CProjectMng pm = Ui.Get<CProjectMng>(f, "m_ProjMng");
+            foreach (string[] v in new[] { new[] { "仕事", "001,002", "03" }, new[] { "写真", " -1", "02" } })
+            {
+                CProjectMng.structPROJECT pj = new CProjectMng.structPROJECT();
+                pj.ProjectName = v[0];
+                pj.GroupList = v[1];
+                pj.ExtList = v[2];
+                pm.AddProjData(pj);
+            }
+            string name = null;
+            string[] groups = null, exts = null;
+            bool all = false;
+
+            Ui.Run(() => Ui.Get<ToolStripMenuItem>(f, "meProjectEdit").PerformClick(), d => {
+                ListView lv = Ui.Find<ListView>(d, "lvProject");
+                foreach (int row in new[] { 0, 1 })
+                {
+                    lv.Items[row].Selected = true;
+                    Ui.Find<Button>(d, "btListItemEdit").PerformClick();
+                    lv.Items[row].Selected = false;
+                }
+                name = Ui.Find<TextBox>(d, "txProjectName").Text;
+                all = Ui.Find<CheckBox>(d, "ckGroupAll").Checked;
+                groups = Ui.Find<CheckedListBox>(d, "clGroupBox").CheckedItems.Cast<string>().ToArray();
+                exts = Ui.Find<CheckedListBox>(d, "clExtBox").CheckedItems.Cast<string>().ToArray();
+                Ui.Press(d, "キャンセル");
+                return true;
+            });
+
+            Assert.Equal("写真", name);
+            Assert.True(all);
+            Assert.Empty(groups);
+            Assert.Equal(new[] { "02:静止画" }, exts);
             Ui.Exit(f);
         }
 
