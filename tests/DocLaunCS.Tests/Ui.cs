@@ -131,6 +131,7 @@ namespace DocLaunCS.Tests
         public static void Run(Action act, Func<Form, bool> answer = null, List<string> seen = null)
         {
             HashSet<Form> done = new HashSet<Form>();
+            Exception failed = null;
             Timer t = new Timer();
             t.Interval = 50;
             t.Tick += (s, e) => {
@@ -142,12 +143,17 @@ namespace DocLaunCS.Tests
                     // Posted, so that this tick returns and the timer goes on answering the
                     // windows that the answer itself opens.
                     Form g = f;
-                    g.BeginInvoke((Action)(() => { if (answer == null || !answer(g)) Press(g, null); }));
+                    g.BeginInvoke((Action)(() => {
+                        try { if (answer == null || !answer(g)) Press(g, null); }
+                        catch (Exception x) { failed = x; g.DialogResult = DialogResult.Cancel; }
+                    }));
                 }
             };
             t.Start();
             try { act(); }
             finally { t.Stop(); t.Dispose(); }
+            // A fault in an answer closes its window and fails the test here, not in the message loop.
+            if (failed != null) throw failed;
         }
 
         /// <summary>Clicks the button with the given text on f, or its first button when text is null.</summary>
