@@ -16,17 +16,22 @@ namespace DocLaunCS.Tests
             Ui.Call(f, "FilterView");
         }
 
+        /// <summary>Saves a project in the program's project list, as 保存・終了 of its editor does.</summary>
+        static void AddProject(DocLaun f, string name, string groups, string exts)
+        {
+            CProjectMng.structPROJECT pj = new CProjectMng.structPROJECT();
+            pj.ProjectName = name;
+            pj.GroupList = groups;
+            pj.ExtList = exts;
+            Ui.Get<CProjectMng>(f, "m_ProjMng").AddProjData(pj);
+        }
+
         [Fact]
         public void ProjectOnPageOneChecksExactlyItsGroups()
         {
             Ui.Clean();
             DocLaun f = Ui.Start();
-            CProjectMng pm = Ui.Get<CProjectMng>(f, "m_ProjMng");
-            CProjectMng.structPROJECT pj = new CProjectMng.structPROJECT();
-            pj.ProjectName = "頁1";
-            pj.GroupList = "101,102";
-            pj.ExtList = "";
-            pm.AddProjData(pj);
+            AddProject(f, "頁1", "101,102", "");
             Ui.Call(f, "ProjectSetup");
             ToolStripMenuItem menu = Ui.Get<ToolStripMenuItem>(f, "meToolProject");
             ToolStripItem item = menu.DropDownItems.Cast<ToolStripItem>().First(x => x.Text.EndsWith("頁1"));
@@ -44,15 +49,8 @@ namespace DocLaunCS.Tests
         {
             Ui.Clean();
             DocLaun f = Ui.Start();
-            CProjectMng pm = Ui.Get<CProjectMng>(f, "m_ProjMng");
-            foreach (string[] v in new[] { new[] { "仕事", "001,002", "03" }, new[] { "写真", " -1", "02" } })
-            {
-                CProjectMng.structPROJECT pj = new CProjectMng.structPROJECT();
-                pj.ProjectName = v[0];
-                pj.GroupList = v[1];
-                pj.ExtList = v[2];
-                pm.AddProjData(pj);
-            }
+            AddProject(f, "仕事", "001,002", "03");
+            AddProject(f, "写真", " -1", "02");
             string name = null;
             string[] groups = null, exts = null;
             bool all = false;
