@@ -191,7 +191,7 @@ namespace DocLaunCS
                 this.lvDocdata.Items.AddRange(new ListViewItem[] { tmp });
                 tmp = new ListViewItem("Group");
                 tmp.SubItems.Add(String.Format("{0:d3}:{1}", 
-                    inf.GrpNum + (int)inf.GrpPag * 100, this.m_GrpInfo[inf.GrpNum]));
+                    inf.GrpNum + (int)inf.GrpPag * 100, (inf.GrpNum >= 0 && inf.GrpNum < 100) ? this.m_GrpInfo[inf.GrpNum] : ""));
                 tmp.BackColor = Color.LemonChiffon;
                 this.lvDocdata.Items.AddRange(new ListViewItem[] { tmp });
                 tmp = new ListViewItem("Comment");

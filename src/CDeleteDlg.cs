@@ -176,6 +176,7 @@ namespace DocLaunCS
             // PlaySync blocks until the sound ends, so the button stays disabled and the wait
             // cursor stays up until then; the sound plays even when the list is empty.
             player.PlaySync();
+            player.Dispose();
 
             // 処理中であることを表示解除
             if (count > 0)
@@ -333,12 +334,16 @@ namespace DocLaunCS
                                 }
                             }
                         }
-                        catch(Exception)
+                        catch(Exception e)
                         {
-                            // An exception on one folder sets retCode to -1 but the loop keeps
-                            // going with the remaining folders; a later non-empty folder can
-                            // overwrite this with 1.
+                            // An exception on one folder is shown and sets retCode to -1, but the
+                            // loop keeps going with the remaining folders; a later non-empty
+                            // folder can overwrite this with 1.
                             retCode = -1;
+                            MessageBox.Show(
+                                string.Format("{0}\r\n{1}", e.Message, structFolderSketch.SubFolderPath),
+                                "フォルダ削除に失敗(DeleteFolder)",
+                                MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
                     }
                 }

@@ -1832,10 +1832,10 @@ namespace DocLaunCS
 
             for (ii = 0; ii < m_MaxCount; ii++) {
                 // A quick filter on name and extension comes first, so only candidates need a
-                // master record read. The full path comparison ignores case.
+                // master record read. Both it and the full path comparison ignore case.
                 if (m_Index[ii].FileKind != -1
-                    && m_Index[ii].FileShi  == spath.FileShi
-                    && m_Index[ii].Ext      == spath.Ext) {
+                    && m_Index[ii].FileShi.ToLower()  == spath.FileShi.ToLower()
+                    && m_Index[ii].Ext.ToLower()      == spath.Ext.ToLower()) {
                     cnt = ReadMasterFilrPath(m_Index[ii].RegNum, ref work_path);
                     if (cnt != -1) {
                             if (work_path.ToLower() == path.ToLower()) {
@@ -1866,8 +1866,8 @@ namespace DocLaunCS
             
             for (ii = 0; ii < m_MaxCount; ii++) {
                 if (m_Index[ii].FileKind != -1
-                    && m_Index[ii].FileShi  == spath.FileShi
-                    && m_Index[ii].Ext      == spath.Ext) {
+                    && m_Index[ii].FileShi.ToLower()  == spath.FileShi.ToLower()
+                    && m_Index[ii].Ext.ToLower()      == spath.Ext.ToLower()) {
                     cnt = ReadMasterFilrPath(m_Index[ii].RegNum, ref work_path);
                     if (cnt != -1) {
                             if (work_path.ToLower() == path.ToLower()) {

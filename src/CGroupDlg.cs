@@ -293,7 +293,11 @@ namespace DocLaunCS
                 sno = MessageBox.Show(text1, "確認メッセージ", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (sno == DialogResult.OK)
                 {
-                    m_ReturnCodeDlg = -1;
+                    // Keeps 1 from an earlier cut-paste: those documents are already rewritten.
+                    if (m_ReturnCodeDlg != 1)
+                    {
+                        m_ReturnCodeDlg = -1;
+                    }
                 }
                 else
                 {
@@ -408,8 +412,8 @@ namespace DocLaunCS
         }
 
         /// <summary>
-        /// Any paste, even one refused or cancelled, ends with the cut or copy forgotten below, so
-        /// each source pastes once.
+        /// A paste ends with the cut or copy forgotten below, so each source pastes once; only a
+        /// declined overwrite keeps it, so the name can still be pasted on another row.
         /// </summary>
         private void cmGrpPaste_Click(object sender, EventArgs e)
         {
@@ -438,6 +442,10 @@ namespace DocLaunCS
                         lvGroupList.Items[pno].SubItems[1].Text = m_GtextSor;
                         m_flgUpdate = true;
                         m_flgDownBt = false;
+                    }
+                    else
+                    {
+                        return;
                     }
                 }
                 else

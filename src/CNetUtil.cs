@@ -148,7 +148,7 @@ namespace DocLaunCS
                         } catch (Exception ) {
                             client.Close();
                             m_pWnd.RxErrorMessage = string.Format("<DoWork:streamRead Error {0:G} >\r\n\r\n",DateTime.Now);
-                            m_pWnd.GetRxError();
+                            m_pWnd.GetRxError(this);
                             return;
                         }
 
@@ -184,7 +184,7 @@ namespace DocLaunCS
             {
                 if (m_Stopsw == 0) {         //意図的な終了なら実行しない
                     m_pWnd.RxErrorMessage = string.Format("<DoWork:client.GetStream Error {0:G} >\r\n\r\n", DateTime.Now);
-                    m_pWnd.GetRxError();
+                    m_pWnd.GetRxError(this);
                 } else {
                     m_Rxbuffer = "";
                 }

@@ -631,20 +631,20 @@ namespace DocLaunCS
 			MessageBox.Show(RxErrorMessage, "受信設備準備エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		}
 
-		public void GetRxError()
+		internal void GetRxError(CNetUtil net)
 		{
 			int err;
 			string strMess = RxErrorMessage;
-			// The receiver is stopped and set up again on the same port and group. The dialog text
-			// depends on whether that restart reached the ready state.
-			if (this.Nobnet.GetSetupOK() == 0) {
-				this.Nobnet.StopServer();
+			// The receiver that failed (net) is stopped and set up again on the same port and its
+			// own group. The dialog text depends on whether that restart reached the ready state.
+			if (net.GetSetupOK() == 0) {
+				net.StopServer();
 			}
 			if (DocLaunCfgs.flgRxAccSw) {
 				// 通知受信設備の立ち上がり
-				this.Nobnet.Setup(this, DocLaunCfgs.PortNum, DocLaunCfgs.addrNetGroup);
+				net.Setup(this, DocLaunCfgs.PortNum, net == NobnetEx ? DocLaunCfgs.addrNetGroupEx : DocLaunCfgs.addrNetGroup);
 				do {
-					err = this.Nobnet.GetSetupOK();
+					err = net.GetSetupOK();
 					Application.DoEvents();
 				} while (err == (-1));
 				if (err == 0) {

@@ -165,6 +165,36 @@ namespace DocLaunCS.Tests
         }
 
         [Fact]
+        public void GroupCutMovesItsDocumentsOnlyWherePastedAndTheListFollowsAfterTitleBarClose()
+        {
+            Ui.Clean();
+            DocLaun f = Ui.Start();
+            string p = Ui.Doc("a.txt");
+            Ui.Run(() => Ui.Call(f, "AddDocument", 0, 1, new[] { p }));
+            List<string> seen = new List<string>();
+
+            // Cut 001, paste on 002 and decline its overwrite, paste on 005, close from the title bar.
+            Ui.Run(() => Ui.Call(f, "meGroupEdit_Click", f, EventArgs.Empty), d => {
+                if (Ui.TextOf(d).Contains("上書き")) { Ui.Press(d, "Cancel"); return true; }
+                if (!(d is CGroupDlg)) return false;
+                ListView lv = Ui.Find<ListView>(d, "lvGroupList");
+                foreach (var step in new[] { Tuple.Create(0, "cmGrpCut_Click"), Tuple.Create(1, "cmGrpPaste_Click"), Tuple.Create(4, "cmGrpPaste_Click") })
+                {
+                    lv.SelectedItems.Clear();
+                    lv.Items[step.Item1].Selected = true;
+                    Ui.Call(d, step.Item2, d, EventArgs.Empty);
+                }
+                d.Close();
+                return true;
+            }, seen);
+
+            Assert.Single(seen, s => s.Contains("グループ番号を書き換えますか"));
+            Assert.Contains(seen, s => s.Contains("001 を 005 へ書き換えます"));
+            Assert.Equal("005:", Ui.Get<ListView>(f, "lvDocView").Items[0].SubItems[1].Text);
+            Ui.Exit(f);
+        }
+
+        [Fact]
         public void ExtensionFamilyAddedInEditorShowsInListAndAfterRestart()
         {
             Ui.Clean();

@@ -18,16 +18,31 @@ namespace DocLaunCS.Tests
         // as long as the machine has any other (here 192.0.2.2 only). So the test thread goes
         // into a network namespace of its own where only loopback is up (root needed, as CI
         // runs): there the name gives 127.0.0.1 (/etc/hosts), 127.0.0 matches it, and nothing
-        // can leave the machine or meet another run's port.
+        // can leave the machine or meet another run's port. The second-receiver test adds a
+        // veth inside that namespace for two addresses of its own.
         [DllImport("libc", SetLastError = true)] static extern int unshare(int flags);
         [DllImport("libc", SetLastError = true)] static extern int setns(int fd, int nstype);
         [DllImport("libc", SetLastError = true)] static extern int socket(int domain, int type, int protocol);
         [DllImport("libc", SetLastError = true)] static extern int ioctl(int fd, ulong request, byte[] ifreq);
         [DllImport("libc", SetLastError = true)] static extern int close(int fd);
+        [DllImport("libc")] static extern int gettid();
         const int CLONE_NEWNET = 0x40000000;
 
         [Fact]
         public void NoticesOpenDocumentShowMessagesAndAreLoggedForTheLogViewer()
+        {
+            InOwnNetwork(false, Run);
+        }
+
+        [Fact]
+        public void SecondReceiverServesAgainAfterAClientResets()
+        {
+            InOwnNetwork(true, RunSecond);
+        }
+
+        // With two, a veth in the namespace holds 10.1.0.1 and 10.2.0.1 (made by ip, for this
+        // thread's namespace), so the host name gives those two and one receiver binds each.
+        void InOwnNetwork(bool two, Action run)
         {
             using (FileStream home = new FileStream("/proc/thread-self/ns/net", FileMode.Open, FileAccess.Read))
             {
@@ -41,7 +56,15 @@ namespace DocLaunCS.Tests
                     int fd = socket(2, 2, 0);
                     Assert.Equal(0, ioctl(fd, 0x8914, ifreq));
                     close(fd);
-                    Run();
+                    if (two)
+                    {
+                        string ns = "/proc/" + System.Diagnostics.Process.GetCurrentProcess().Id + "/task/" + gettid() + "/ns/net";
+                        var ip = System.Diagnostics.Process.Start("nsenter", "--net=" + ns + " sh -c \"ip link add v0 type veth peer name v1"
+                            + " && ip addr add 10.1.0.1/24 dev v0 && ip addr add 10.2.0.1/24 dev v0 && ip link set v1 up && ip link set v0 up\"");
+                        ip.WaitForExit();
+                        Assert.Equal(0, ip.ExitCode);
+                    }
+                    run();
                 }
                 finally { setns((int)home.SafeFileHandle.DangerousGetHandle(), CLONE_NEWNET); }
             }
@@ -82,12 +105,63 @@ namespace DocLaunCS.Tests
             Assert.True(receiver.Join(5000));
         }
 
-        // Sends text as a sender does (Shift-JIS, then close) and waits for the notice dialog.
-        static CRxMsgDlg Notice(DocLaun f, string text)
+        void RunSecond()
+        {
+            Ui.Clean();
+            DocLaun f = Ui.Start();
+            f.DocLaunCfgs.flgRxAccSw = true;
+            f.DocLaunCfgs.flgMsgAccSw = true;
+            f.DocLaunCfgs.addrNetGroup = "10.1.0";
+            f.DocLaunCfgs.swNetGroupEx = true;
+            f.DocLaunCfgs.addrNetGroupEx = "10.2.0";
+            Ui.Exit(f);
+
+            f = Ui.Start();
+            // A client that resets its connection (linger 0; Mono's TcpClient closes gently).
+            Socket rst = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            rst.Connect("10.2.0.1", f.DocLaunCfgs.PortNum);
+            rst.LingerState = new LingerOption(true, 0);
+            rst.Close();
+            CRxMsgDlg err = Dialog();
+            Assert.Contains("復旧しました", Ui.Find<TextBox>(err, "txMsg").Text);
+            Ui.Press(err, "OK");
+            Wait(500);
+            Ui.Press(Notice(f, "#Sender=山田\n#Message=第二の受信先へ", "10.2.0.1"), "OK");
+
+            Thread[] receivers = { Ui.Get<Thread>(Ui.Get<CNetUtil>(f, "Nobnet"), "work"), Ui.Get<Thread>(Ui.Get<CNetUtil>(f, "NobnetEx"), "work") };
+            Ui.Exit(f);
+            Assert.All(receivers, r => Assert.True(r.Join(5000)));
+        }
+
+        static string Level(CRxMsgDlg d)
+        {
+            string level = Ui.Find<TextBox>(d, "txLevel").Text;
+            Ui.Press(d, "OK");
+            return level;
+        }
+
+        // Sends text as a sender does (Shift-JIS, then close).
+        static void Send(DocLaun f, string text, string host = "127.0.0.1")
         {
             byte[] b = Encoding.GetEncoding(932).GetBytes(text);
-            using (TcpClient c = new TcpClient("127.0.0.1", f.DocLaunCfgs.PortNum))
+            using (TcpClient c = new TcpClient(host, f.DocLaunCfgs.PortNum))
                 c.GetStream().Write(b, 0, b.Length);
+        }
+
+        static void Wait(int ms)
+        {
+            for (int i = 0; i < ms / 50; i++) { Application.DoEvents(); Thread.Sleep(50); }
+        }
+
+        // Sends text and waits for the notice dialog.
+        static CRxMsgDlg Notice(DocLaun f, string text, string host = "127.0.0.1")
+        {
+            Send(f, text, host);
+            return Dialog();
+        }
+
+        static CRxMsgDlg Dialog()
+        {
             for (int i = 0; i < 200; i++)
             {
                 Application.DoEvents();
