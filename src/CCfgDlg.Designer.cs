@@ -238,7 +238,7 @@ namespace DocLaunCS
             this.ckGroupBoxDisp.Location = new System.Drawing.Point(12, 174);
             this.ckGroupBoxDisp.Name = "ckGroupBoxDisp";
             this.ckGroupBoxDisp.TabIndex = 9;
-            this.ckGroupBoxDisp.Text = "グループ一覧には名前のあるグループだけを表示する";
+            this.ckGroupBoxDisp.Text = "グループ一覧に名前のない空欄のグループも表示する";
             this.ckGroupBoxDisp.UseVisualStyleBackColor = true;
             // 
             // tpGroup

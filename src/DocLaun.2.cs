@@ -946,7 +946,7 @@ namespace DocLaunCS
         /// <summary>
         /// Starts tool 1 to 4 configured for the extension, or for "\\" when the target is a
         /// folder. Return codes: 0 started, -1 bad tool number, -2 no tool in that slot, -3
-        /// extension not registered, -4 tool file missing, -5 target missing.
+        /// extension not registered, -4 tool file missing, -5 target missing, -6 start failed.
         /// </summary>
         public int ProgStart(int toolno, string ext, string argument)
         {
@@ -1057,7 +1057,18 @@ namespace DocLaunCS
                         proc.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
                     }
 
-                    proc.Start();
+                    try
+                    {
+                        proc.Start();
+                    }
+                    catch (Exception)
+                    {
+                        tools = "下記ツールを起動できませんでした。\r\n";
+                        tools += string.Format("[{0}]", path);
+                        MessageBox.Show(tools, "エラー・警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        retcode = -6;
+                        return retcode;
+                    }
                     retcode = 0;
                 }
             }

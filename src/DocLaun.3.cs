@@ -35,9 +35,9 @@ namespace DocLaunCS
             }
 
             //--------------------------
-            if(DocLaunCfgs.flgGroupBoxDisp == true)		/* グループ空欄を表示に含めるか   */
+            if(DocLaunCfgs.flgGroupBoxDisp == false)		/* グループ空欄を表示に含めるか   */
             {
-              /* 含める  */
+              /* 含めない */
               for(jj=0; jj<100 ; jj++)
         	  {
                 // Only non-empty group names are listed here, so list indices no longer equal
@@ -56,7 +56,7 @@ namespace DocLaunCS
             }
             else
             {
-              /* 含めない */
+              /* 含める  */
               for(jj=0; jj<100; jj++)
         	  {
                    // All 100 slots are listed, empty names included, so the list index is always
@@ -657,6 +657,7 @@ namespace DocLaunCS
             catch
             {
                 rc = -1;   /* Err */
+                MessageBox.Show("関連付けファイル書き込み時でアクセスエラーが発生しました。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
             //---------------------------------
@@ -1015,6 +1016,7 @@ namespace DocLaunCS
             catch
             {
                 rc = -1;   /* Err */
+                MessageBox.Show("転送先ファイル書き込み時でアクセスエラーが発生しました。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
             //---------------------------------

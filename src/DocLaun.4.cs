@@ -128,9 +128,9 @@ namespace DocLaunCS
                     dFullPath = DirectoryCoupling(tFullPath, strSplit.FileShi, strSplit.Ext);
                     // This is a case-insensitive prefix test. A target equal to or inside the
                     // source folder would make the copy descend into its own output, so such
-                    // entries are refused and logged. Because it is a plain string prefix, a
-                    // sibling such as "C:\\Docs2" against source "C:\\Docs" is refused as well.
-                    if (dFullPath.ToLower().StartsWith(mFullPath.ToLower()))
+                    // entries are refused and logged. Both paths end in "\\" for the test, so a
+                    // sibling such as "C:\\Docs2" against source "C:\\Docs" is not refused.
+                    if ((dFullPath + "\\").ToLower().StartsWith((mFullPath + "\\").ToLower()))
                     {
                         temp = "送り手側フォルダは受け手側と同一もしくは上位フォルダです。\r\n\r\n";
                         temp += string.Format("送り手側フォルダ\t{0}\r\n受け手側フォルダ\t{1}\r\n",
@@ -792,7 +792,8 @@ namespace DocLaunCS
                     {
                         st = RxDataMessage.Substring(idx1 + stCommand1.Length,
                             idx2 - (idx1 + stCommand1.Length));
-                        tooln = Convert.ToInt32(st);
+                        // A value that is not a number is a format violation, as below.
+                        if (!int.TryParse(st, out tooln)) { tooln = -2; }
                     }
                     // 名前違反有り
                     else
@@ -815,7 +816,7 @@ namespace DocLaunCS
                     {
                         st = RxDataMessage.Substring(idx1 + stCommand3.Length,
                             idx2 - (idx1 + stCommand3.Length));
-                        lvl = Convert.ToInt32(st);
+                        if (!int.TryParse(st, out lvl)) { lvl = -2; }
                     }
                     // 名前違反有り
                     else
@@ -933,8 +934,7 @@ namespace DocLaunCS
                 {
                     // In this older format the tool value ends at the next "\n#". If that marker
                     // is missing, Substring gets a negative length and throws
-                    // ArgumentOutOfRangeException, which these FormatException handlers do not
-                    // catch.
+                    // ArgumentOutOfRangeException, a format violation like FormatException.
                     idx1 = RxDataMessage.IndexOf(stCommand1, 0);
                     if (idx1 != -1)
                     {
@@ -954,17 +954,25 @@ namespace DocLaunCS
                 {
                     tool = -1;
                 }
+                catch (ArgumentOutOfRangeException)
+                {
+                    tool = -1;
+                }
 
                 try
                 {
                     idx1 = RxDataMessage.IndexOf(stCommand2, 0);
                     // The level runs to the end of the message. If "#Level=" is missing, IndexOf
-                    // gives -1 and the parse starts at offset 6.
+                    // gives -1 and the parse starts at offset 6, past the end of a shorter message.
                     s = RxDataMessage.Substring(idx1 + stCommand2.Length);
                     level = Convert.ToInt32(s);
                 }
                 // 名前違反あり
                 catch (FormatException)
+                {
+                    level = -1;
+                }
+                catch (ArgumentOutOfRangeException)
                 {
                     level = -1;
                 }
@@ -1116,8 +1124,8 @@ namespace DocLaunCS
                     {
                         if (i == 0)
                         {
-                            // Fields are wrapped in quotes, but quotes inside the text are not
-                            // doubled, so a title containing '"' breaks that row of the CSV.
+                            // Fields are wrapped in quotes; quotes inside the document rows are
+                            // doubled below, and the column titles hold none.
                             temp = "\"" + lvDocView.Columns[i].Text + "\"";
                         }
                         else
@@ -1138,10 +1146,10 @@ namespace DocLaunCS
                         for (j = 0; j < max; j++)
                         {
                             if (j == 0)
-                            { temp = "\"" + lvDocView.Items[i].SubItems[j].Text + "\""; }
+                            { temp = "\"" + lvDocView.Items[i].SubItems[j].Text.Replace("\"", "\"\"") + "\""; }
                             else
                             {
-                                temp = temp + ",\"" + lvDocView.Items[i].SubItems[j].Text + "\"";
+                                temp = temp + ",\"" + lvDocView.Items[i].SubItems[j].Text.Replace("\"", "\"\"") + "\"";
                             }
                         }
                         temp += "\r\n";

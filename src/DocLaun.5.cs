@@ -637,6 +637,7 @@ namespace DocLaunCS // Ver1.24対応
                         Console.Beep(1200, 120);
                         ret = -10;
                     }
+                    pd.Dispose();
                 }
                 else ret = -11;    // ドキュメントファイルがアクセスできない。
             }
@@ -785,10 +786,11 @@ namespace DocLaunCS // Ver1.24対応
                                 ref shfinfo,
                                 (uint)Marshal.SizeOf(shfinfo),
                                 Win32.SHGFI_ICON | Win32.SHGFI_SMALLICON);
-                            // The handle from SHGetFileInfo is never destroyed here, so each
-                            // rebuild keeps one icon handle per file item.
+                            // The bitmap is a copy, so the handle from SHGetFileInfo is destroyed
+                            // after it and no rebuild keeps an icon handle per file item.
                             ic = Icon.FromHandle(shfinfo.hIcon);
                             if (ic != null) meToolShortcut.DropDownItems[i].Image = ic.ToBitmap();
+                            Win32.DestroyIcon(shfinfo.hIcon);
                         }
                         else
                         {

@@ -168,8 +168,14 @@ namespace DocLaunCS
 						ClipInfo = ClipInfo + "\r\n" ;
 					}
 				}
-				CopyTextToClipBoard( ClipInfo );
-				PlaySoundWav("Ok") ;
+				if( CopyTextToClipBoard( ClipInfo ) == 0 )
+				{
+					PlaySoundWav("Ok") ;
+				}
+				else
+				{
+					MessageBox.Show("クリップボードへ書き込めませんでした。", "エラー・確認", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				}
 			}
 			else
 			{
@@ -276,9 +282,11 @@ namespace DocLaunCS
 				if(idx2 != -1) 
 				{
 					checklogic = RxDataMessage.Substring(idx + StartLn.Length , idx2 - (idx + StartLn.Length));
-					// A non-numeric value between the markers throws a FormatException here.
-					kDlogic = System.Convert.ToInt32(checklogic);
-					kMlogic = kDlogic;
+					// A non-numeric value between the markers also leaves the number 0.
+					if( int.TryParse(checklogic, out kDlogic) )
+					{
+						kMlogic = kDlogic;
+					}
 				}
 				switch(kMlogic)
 				{

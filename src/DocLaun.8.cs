@@ -32,6 +32,8 @@ namespace DocLaunCS {
 	
 			[DllImport("shell32.dll", EntryPoint = "SHGetFileInfo")]
 			public static extern IntPtr SHGetFileInfo(string pszPath, uint dwFileAttributes, ref SHFILEINFO psfi, uint cbSizeFileInfo, uint uFlags);
+			[DllImport("user32.dll")]
+			public static extern bool DestroyIcon(IntPtr hIcon);
 		} // win32
 	
 		/////////////////////////////////////////////  ListViewItemComparer

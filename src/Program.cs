@@ -24,7 +24,10 @@ namespace DocLaunCS
                 String sTitle = "";
                 int ct = 0;
                 for (int i = 0; i < ps.Length; i++) {
-                    if (filenameU.ToLower() == ps[i].MainModule.FileName.ToLower()) {
+                    //他ユーザ・管理者権限・異なるビット数のプロセスはモジュールが読めないので数えない
+                    string modname;
+                    try { modname = ps[i].MainModule.FileName; } catch (System.ComponentModel.Win32Exception) { continue; }
+                    if (filenameU.ToLower() == modname.ToLower()) {
                         ct = ct + 1;
                         if (ps[i].MainWindowTitle.Length > 0) {
                             sTitle = ps[i].MainWindowTitle;

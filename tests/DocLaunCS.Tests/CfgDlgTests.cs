@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,6 +16,7 @@ namespace DocLaunCS.Tests
                 if (dlg.Name != "CCfgDlg") return false;
                 Ui.Find<TextBox>(dlg, "txGrpName1").Text = "設計資料";
                 Ui.Find<TextBox>(dlg, "txTitle").Text = "DocLaun %port%";
+                Ui.Find<CheckBox>(dlg, "ckGroupBoxDisp").Checked = false;
                 Ui.Press(dlg, button);
                 return true;
             });
@@ -25,8 +27,11 @@ namespace DocLaunCS.Tests
         {
             Ui.Clean();
             DocLaun f = Ui.Start();
+            CheckedListBox groups = Ui.Get<CheckedListBox>(f, "clGroupBox");
+            Assert.Contains("003:", groups.Items.Cast<string>());    // empty slots listed, as set at first start
             Edit(f, "OK");
             structCFG cfg = f.DocLaunCfgs;
+            Assert.DoesNotContain("003:", groups.Items.Cast<string>());
             Assert.Equal("設計資料", cfg.GrpName[1]);
             Assert.Equal("設計資料", Ui.Get<ComboBox>(f, "cbGrpPage").Items[1]);
             Ui.Exit(f);

@@ -89,6 +89,12 @@ namespace DocLaunCS.Tests
             f = Ui.Start();
             Ui.Press(Notice(f, "#Sender=山田\n#Message=会議資料を更新しました。\n#Toolnum=0\n#Level=0"), "OK");
             Ui.Press(Notice(f, "#lOGIC=2$lOGIC#sENDER=鈴木$sENDER#mESSAGE=第二形式の通知$mESSAGE"), "OK");
+            // Malformed notices are reported or dropped, and the next one is still served.
+            Assert.Equal("アクションは指定されていません。", Level(Notice(f, "#Sender=佐藤\n#Message=順序違い\n#Level=0\n#Toolnum=1")));
+            Send(f, "#lOGIC=x$lOGIC#sENDER=田中$sENDER#mESSAGE=番号違い$mESSAGE");
+            Wait(1500);
+            Assert.Equal("関連付けツール指定で通信エラーが発生しました。",
+                Level(Notice(f, "#lOGIC=2$lOGIC#sENDER=高橋$sENDER#mESSAGE=ツール違い$mESSAGE#tOOLNUM=x$tOOLNUM#lEVEL=0$lEVEL")));
 
             string log = null;
             List<string> seen = new List<string>();
