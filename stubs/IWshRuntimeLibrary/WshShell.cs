@@ -1,5 +1,5 @@
 // Stand-in for the Windows Script Host COM library IWshRuntimeLibrary (shortcut files), which
-// has no COM here. Written from the program's callers alone (DocLaun.6.cs).
+// has no COM here. Written from the program's callers alone (DocLaun.ActionsAndLinks.cs).
 using System.IO;
 
 namespace IWshRuntimeLibrary

@@ -1,5 +1,5 @@
 // Stand-in for the maker's NobFileAccLib.dll (file copy and folder walk), which can't be had here.
-// Written from the program's callers alone (DocLaun.4.cs, DocLaun.5.cs, CDeleteDlg.cs).
+// Written from the program's callers alone (DocLaun.SendToAndNotices.cs, DocLaun.ExportAndMenus.cs, CDeleteDlg.cs).
 using System;
 using System.Collections.Generic;
 using System.IO;
