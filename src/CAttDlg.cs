@@ -176,7 +176,7 @@ namespace DocLaunCS
                     // The shown group code is GrpNum + GrpPag * 100 in three digits. Page 2, group
                     // 5 gives "205:<name>". SetAttdata reads this back as page "2" and group "05".
                     cbGroup.Text = String.Format("{0:d3}:{1}",
-                        inf.GrpNum + (int)inf.GrpPag * 100, this.m_GrpInfo[inf.GrpNum]);
+                        inf.GrpNum + inf.GrpPag * 100, this.m_GrpInfo[inf.GrpNum]);
                 }
                 lvDocdata.Columns[0].Text = "属性名";
                 lvDocdata.Columns[1].Text = "属性内容";
@@ -191,7 +191,7 @@ namespace DocLaunCS
                 this.lvDocdata.Items.AddRange(new ListViewItem[] { tmp });
                 tmp = new ListViewItem("Group");
                 tmp.SubItems.Add(String.Format("{0:d3}:{1}", 
-                    inf.GrpNum + (int)inf.GrpPag * 100, (inf.GrpNum >= 0 && inf.GrpNum < 100) ? this.m_GrpInfo[inf.GrpNum] : ""));
+                    inf.GrpNum + inf.GrpPag * 100, (inf.GrpNum >= 0 && inf.GrpNum < 100) ? this.m_GrpInfo[inf.GrpNum] : ""));
                 tmp.BackColor = Color.LemonChiffon;
                 this.lvDocdata.Items.AddRange(new ListViewItem[] { tmp });
                 tmp = new ListViewItem("Comment");
@@ -289,11 +289,11 @@ namespace DocLaunCS
                 {
                     this.cbGroup.Items.Add(
                         String.Format("{0:d3}:{1}", 
-                            (int)(i + this.docGrpPag * 100), pfm.GroupInfo[i]));
+                            i + this.docGrpPag * 100, pfm.GroupInfo[i]));
                     if (cbGroup.Text.Length == 0)
                     {
                         cbGroup.Text = String.Format("{0:d3}:{1}",
-                            (int)(i + this.docGrpPag * 100), pfm.GroupInfo[i]);
+                            i + this.docGrpPag * 100, pfm.GroupInfo[i]);
                     }
                 }
             }
@@ -316,11 +316,11 @@ namespace DocLaunCS
                 {
                     this.cbGroup.Items.Add(
                         String.Format("{0:d3}:{1}",
-                            (int)(i + page * 100), (string)(this.m_GrpInfo[i])));
+                            i + page * 100, this.m_GrpInfo[i]));
                     if (cbGroup.Text.Length == 0)
                     {
                         cbGroup.Text = String.Format("{0:d3}:{1}",
-                            (int)(i + page * 100), (string)(this.m_GrpInfo[i]));
+                            i + page * 100, this.m_GrpInfo[i]);
                     }
                 }
             }
@@ -842,7 +842,7 @@ namespace DocLaunCS
             string[] filenames;
             filenames = (string[])e.Data.GetData(DataFormats.FileDrop);
             // Only the first dropped path is used, and it must be an existing folder.
-            if ((int)filenames.GetLength(0) > 0)
+            if (filenames.GetLength(0) > 0)
             {
                 if (System.IO.Directory.Exists(filenames[0]))
                 {

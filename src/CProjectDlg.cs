@@ -412,7 +412,7 @@ namespace DocLaunCS
                             // Each list item begins with its 3-digit code followed by ':', so only
                             // the first 3 characters are compared.
                             if(m_CuGroup.Substring(iLoc, 3) == tempItem.Substring(0, 3)) {
-                                clGroupBox.SetItemChecked((int)i, true);
+                                clGroupBox.SetItemChecked(i, true);
                                 break;
                             }
                         }
@@ -433,7 +433,7 @@ namespace DocLaunCS
                         for(i = 0; i < itemCnt; i++) {
                             tempItem = (string)clExtBox.Items[i];
                             if(m_CuExt.Substring(iLoc, 2) == tempItem.Substring(0, 2)) {
-                                clExtBox.SetItemChecked((int)i, true);
+                                clExtBox.SetItemChecked(i, true);
                                 break;
                             }
                         }

@@ -46,7 +46,7 @@ namespace DocLaunCS // Ver1.24対応
                     fs = new FileStream(csvpath, FileMode.Create);
                     bw = new BinaryWriter(fs);
                     refs = m_Refdata.Item_s;
-                    cnt = (int)m_Refdata.Count;
+                    cnt = m_Refdata.Count;
                     for (i = 0; i < cnt; i++)
                     {
                         ReftLine = "";

@@ -296,7 +296,7 @@ namespace DocLaunCS
             int chkcnt = clGroupBox.Items.Count;
             // GetGroupChecked fills at most one entry per list item, so sizing the array to the
             // item count keeps it in bounds.
-            int[] chknum = new int[(int)chkcnt];
+            int[] chknum = new int[chkcnt];
             int cnt = GetGroupChecked(ref chknum);
 
             if (cnt == 0)
@@ -456,7 +456,7 @@ namespace DocLaunCS
             int i, cnt;
             int tcnt = 0;
             // Holds at most 4000 registration numbers; PickupGpReg must not return more.
-            int[] regs = new int[(int)4000];
+            int[] regs = new int[4000];
             Cursor = Cursors.WaitCursor;
             lvDocView.Items.Clear();
             lvDocView.BeginUpdate();
@@ -553,7 +553,7 @@ namespace DocLaunCS
             int cnt = lvDocView.SelectedIndices.Count;
             if (cnt > 0)
             {
-                string[] paths = new string[(int)cnt];
+                string[] paths = new string[cnt];
                 string msg = string.Format("指示された {0:d}個の登録を抹消します。よろしいですか?", cnt);
                 DialogResult dlg = MessageBox.Show(msg, "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dlg == DialogResult.Yes)
@@ -630,7 +630,7 @@ namespace DocLaunCS
         public int ExtWrite(string pathname)
         {
             int i;
-            int rtn = (int)-1;
+            int rtn = -1;
             FileStream fo = null;
             BinaryWriter bwrt = null;
             byte[] dat = Encoding.GetEncoding("shift-jis").GetBytes(ExtInfoHead);
@@ -641,13 +641,13 @@ namespace DocLaunCS
                 bwrt = new BinaryWriter(fo);
                 // The length is the byte count, not the character count, since Shift-JIS
                 // characters can take one or two bytes.
-                bwrt.Write((Int32)size);
+                bwrt.Write(size);
                 bwrt.Write(dat);
                 for (i = 0; i < 100; i++)
                 {
                     dat = Encoding.GetEncoding("shift-jis").GetBytes(ExtInfo[i]);
                     size = dat.GetLength(0);
-                    bwrt.Write((Int32)size);
+                    bwrt.Write(size);
                     bwrt.Write(dat);
                 }
                 rtn = 0;
@@ -686,14 +686,14 @@ namespace DocLaunCS
                 fi = new FileStream(pathname, FileMode.Open);
                 brdr = new BinaryReader(fi);
                 size = brdr.ReadInt32();
-                dat = brdr.ReadBytes((int)size);
+                dat = brdr.ReadBytes(size);
                 tmp = Encoding.GetEncoding("shift-jis").GetString(dat, 0, size);
                 if (tmp == ExtInfoHead)
                 {
                     for (i = 0; i < 100; i++)
                     {
                         size = brdr.ReadInt32();
-                        dat = brdr.ReadBytes((int)size);
+                        dat = brdr.ReadBytes(size);
                         // A zero length stores an empty string, which SetupExt then skips.
                         if (size > 0)
                         {

@@ -376,7 +376,7 @@ namespace DocLaunCS
 			for (int i = 0; i < DocLaunCfgs.GrpNameLength; i++) {
 				// Setting Items[i] replaces an existing entry. The combo box must already hold at
 				// least GrpNameLength items, or the assignment throws.
-				cbGrpPage.Items[i] = (object)DocLaunCfgs.GrpName[i];
+				cbGrpPage.Items[i] = DocLaunCfgs.GrpName[i];
 			}
 			cbGrpPage.SelectedIndex = 0;
 
