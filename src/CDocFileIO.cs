@@ -262,7 +262,6 @@ namespace DocLaunCS
             int intWFunction = 0;
             int ii;
             int intRet;
-            string s_path;
 
             // （１）ドキュマンブックファイルをチェック
             if (SerchDocFile() != 0) {
@@ -275,7 +274,6 @@ namespace DocLaunCS
             }
 
             // （２）マップファイルの読み込み
-            s_path = m_fileDir + @"\" + m_fileMap;
             intRet = ReadMap();
             if (intRet != 0) {
 
@@ -291,7 +289,6 @@ namespace DocLaunCS
 
 
             // （３）インデックスファイルの読込み
-            s_path = m_fileDir + @"\" + m_fileIndex;
             intRet = ReadIndex();
             if (intRet != 0) {
 
@@ -1629,11 +1626,8 @@ namespace DocLaunCS
 
             int result = 0;
             int ii;
-            int dummy;
 
-            int work_group = group;
-
-            switch (work_group)
+            switch (group)
  	        {
 		
 		        case -1:
@@ -1651,8 +1645,7 @@ namespace DocLaunCS
 	                    if (m_Index[ii].FileKind != -1 && m_Index[ii].GrpPag == gpage) {
 				            // Reads a master record for each entry, so this branch opens the
 				            // master file once per entry on the page.
-				            dummy = CheckLink(m_Index[ii].RegNum);
-    	                    if (dummy != 1) { // 実体要素が存在しない
+    	                    if (CheckLink(m_Index[ii].RegNum) != 1) { // 実体要素が存在しない
                                 regs[result] = m_Index[ii].RegNum + 10000;
                                 result++;
                             }
@@ -1744,9 +1737,7 @@ namespace DocLaunCS
 		        }
 	        }
 
-            int work_group = group;
-
-            switch (work_group)
+            switch (group)
  	        {
 		
 		        case -1:

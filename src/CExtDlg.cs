@@ -94,11 +94,10 @@ namespace DocLaunCS
         /// </summary>
         public void ExtSplit(string Ext, ref string ExtLineName, ref string ExtLine)
         {
-            string s1 = Ext;
             int  ll;
             string[] s2;
 
-            s2 = s1.Split('/');
+            s2 = Ext.Split('/');
             ll = s2.Length;
             if ( ll >= 2 )
             {
@@ -172,12 +171,11 @@ namespace DocLaunCS
                 txExtLine.Text = txExtLine.Text.Trim();
                 if (txExtLine.Text.Length > 0)
                 {
-                    string a1 = txExtLine.Text;
                     string[] get1;
                     // The list is rebuilt in the same way as ExtSplit does it, so " bmp/ /jpg " is
                     // stored as "bmp/jpg". If the input is only slashes, the result is empty and
                     // the "effectively not specified" warning below is shown.
-                    get1 = a1.Split('/');
+                    get1 = txExtLine.Text.Split('/');
                     txExtLine.Text = "";
                     ll = get1.Length;
                     for (jj = 0; jj < ll; jj++)

@@ -159,8 +159,7 @@ namespace DocLaunCS
                // Items carry a two-digit index, so the first two characters parse back to it.
                // "07:name" gives 7, and the placeholder "-1:..." gives -1, which GetMakeFolder
                // turns into an empty folder.
-               string Slen = cbSendTo.Text.Substring(0 , 2);
-               int iPos = Convert.ToInt32(Slen);
+               int iPos = Convert.ToInt32(cbSendTo.Text.Substring(0 , 2));
                 m_MakeFolder = GetMakeFolder(iPos);//転送先
             }
             else

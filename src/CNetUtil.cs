@@ -53,8 +53,7 @@ namespace DocLaunCS
 
                 //--- IPAddress 調査 ---
                 for (int i = 0; i < addressCount; i++) {
-                    IPAddress ipAddr = ipEntry.AddressList[i];
-                    m_HosrAddress = ipAddr.ToString();
+                    m_HosrAddress = ipEntry.AddressList[i].ToString();
 
                     if (m_HosrAddress.StartsWith(addrNetGroup)) {
                         //--- スレッド生成 ---
@@ -133,7 +132,6 @@ namespace DocLaunCS
 
                     int BufferSize = 50;
                     int read = 0;
-                    int ReadBufferSize = 0;
 
                     // バッファの長さを指定して、受信用バッファを作る
                     byte[] ioBuffer = new byte[BufferSize];

@@ -57,8 +57,7 @@ namespace DocLaunCS
             {
                 s = m_ProjFileFolder + "\\" + m_ProjFileName;
             }
-            int iret = ProjectRead(s);
-            return iret;
+            return ProjectRead(s);
         }
 
         /// <summary>
@@ -102,19 +101,16 @@ namespace DocLaunCS
                                 {
                                     if (stat.GroupList == "-1" || stat.GroupList == "-2")
                                     {
-                                        string s1 = stat.GroupList.Insert(0, " ");
-                                        stat.GroupList = s1;
+                                        stat.GroupList = stat.GroupList.Insert(0, " ");
                                     }
                                     else
                                     {
-                                        string s1 = stat.GroupList.Insert(0, "0");
-                                        stat.GroupList = s1;
+                                        stat.GroupList = stat.GroupList.Insert(0, "0");
                                     }
                                 }
                                 else if (ll >= 3 && stat.GroupList[2] == ',')
                                 {
-                                    string s1 = stat.GroupList.Replace(",", ",0");
-                                    stat.GroupList = s1.Insert(0, "0");
+                                    stat.GroupList = stat.GroupList.Replace(",", ",0").Insert(0, "0");
                                 }
                                 stat.ExtList = br.ReadString();
                                 m_ProjDatas.Add(stat);
@@ -169,8 +165,7 @@ namespace DocLaunCS
             {
                 s = m_ProjFileFolder + "\\" + m_ProjFileName;
             }
-            int iret = ProjectWrite(s);
-            return iret;
+            return ProjectWrite(s);
         }
 
         /// <summary>
@@ -217,11 +212,9 @@ namespace DocLaunCS
 
         public structPROJECT GetProjData(int ProjNum)
         {
-            structPROJECT stat;
             // Throws if ProjNum is outside 0 to ProjCount-1. The value returned is a copy of the
             // struct.
-            stat = m_ProjDatas[ProjNum];
-            return stat;
+            return m_ProjDatas[ProjNum];
         }
 
         /// <summary>
@@ -229,10 +222,8 @@ namespace DocLaunCS
         /// </summary>
         public int AddProjData(structPROJECT ProjData)
         {
-            int iRet = -1;
             m_ProjDatas.Add(ProjData);
-            iRet = m_ProjDatas.Count - 1;
-            return iRet;
+            return m_ProjDatas.Count - 1;
         }
     }
 }

@@ -300,9 +300,7 @@ namespace DocLaunCS {
 			// on failure it is cleared again so the next tick retries.
 			if( ( RxErrorCode != 2 )&&( m_flgLogWrite == false ) ) {
 				m_flgLogWrite = true;
-				int RC;
-				RC = LogWrite( LogPathname );
-				if( RC != 0 ) {
+				if( LogWrite( LogPathname ) != 0 ) {
 					m_flgLogWrite = false;	// エラー終了時でリトライする
 				}
 			}
@@ -351,9 +349,7 @@ namespace DocLaunCS {
 			// Unlike the timer path, the flag is set only after a successful write; an error code
 			// 2 dialog never logs.
 			if( ( RxErrorCode != 2 )&&( m_flgLogWrite == false ) ) {
-				int RC;
-				RC = LogWrite( LogPathname );
-				if( RC == 0 ) {
+				if( LogWrite( LogPathname ) == 0 ) {
 					m_flgLogWrite = true;
 				}
 			}

@@ -58,8 +58,7 @@ namespace DocLaunCS
             int iEnd = m_Mng.ShcCount;
             for (int i = 0 ; i < iEnd ; i++)
             {
-                CShortcutMng.structSHORTCUT dat = new CShortcutMng.structSHORTCUT();
-                dat = m_Mng.GetShcData(i);
+                CShortcutMng.structSHORTCUT dat = m_Mng.GetShcData(i);
 
                 ListViewItem li = new ListViewItem(string.Format("{0:d4}" , dat.Dno));
                 li.SubItems.Add(string.Format("{0:d}" , dat.Tno));
@@ -355,7 +354,6 @@ namespace DocLaunCS
             int ic = this.lvShortcut.SelectedIndices.Count;
             if (ic > 0)
             {
-                ic = this.lvShortcut.Items.Count;
                 int current = this.lvShortcut.SelectedIndices[0];
                 int dno = System.Convert.ToInt32(this.lvShortcut.Items[current].SubItems[0].Text);
                 int tno = System.Convert.ToInt32(this.lvShortcut.Items[current].SubItems[1].Text);

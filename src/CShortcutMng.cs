@@ -188,8 +188,7 @@ namespace DocLaunCS
         public structSHORTCUT GetShcData(int ShcNo)
         {
             // Throws when ShcNo is outside 0..ShcCount-1.
-            structSHORTCUT ss = m_ShcDatas[ShcNo];
-            return ss;
+            return m_ShcDatas[ShcNo];
         }
 
         /// <summary>
@@ -197,11 +196,8 @@ namespace DocLaunCS
         /// </summary>
         public int AddShcData(structSHORTCUT SchData)
         {
-            int ret = -1;
             m_ShcDatas.Add(SchData);
-            ret = m_ShcDatas.Count - 1;
-            return ret;
-
+            return m_ShcDatas.Count - 1;
         }
     }
 }

@@ -587,9 +587,7 @@ namespace DocLaunCS // Ver1.24対応
             DialogResult ret = this.openFileDialog1.ShowDialog();
             if (ret == DialogResult.OK && openFileDialog1.FileNames.GetLength(0) > 0)
             {
-                string[] paths;
-                paths = openFileDialog1.FileNames;
-                AddDocumentGroups(paths);
+                AddDocumentGroups(openFileDialog1.FileNames);
             }
         }
 

@@ -134,8 +134,6 @@ namespace DocLaunCS
               SetupGroup();
 
               //	１グループ（選択ページ）ファイル書き込み
-		      string gfile = m_selfpath + "\\" + m_CurGrpFile[m_CurGrpPage];
-
               CGroupIO grifio = new CGroupIO(m_selfpath);
 
               grifio.GrpFileWrite(m_CurGrpPage, GroupInfo);
@@ -290,8 +288,6 @@ namespace DocLaunCS
                         // The full three-digit number, page*100+group, is compared with the
                         // checked group numbers.
                         mod = Convert.ToInt32(lvDocView.Items[i].SubItems[1].Text.Substring(0,3));
-                        int nn = Convert.ToInt32(lvDocView.Items[i].SubItems[0].Text);
-
                         /* チェックとグループの整合性検査 */
 
                         for(j=0; j<gc; j++)
@@ -707,8 +703,7 @@ namespace DocLaunCS
 
                     ln = br.ReadInt32();
                     ba = br.ReadBytes(ln);
-                    string str = Encoding.GetEncoding("shift-jis").GetString(ba,0,ln);
-                    item.m_ext = str;
+                    item.m_ext = Encoding.GetEncoding("shift-jis").GetString(ba,0,ln);
 
                     for(j=0; j<4; j++)
                	    {

@@ -409,12 +409,10 @@ namespace DocLaunCS
         /// </summary>
         private void SetGroupZero()
         {
-            int i = 2;
-            int zero = 0;
-            clExtBox.SetItemCheckState(zero, CheckState.Checked);
+            clExtBox.SetItemCheckState(0, CheckState.Checked);
             clGroupBox.ClearSelected();
             CheckListClear(clGroupBox);
-            clGroupBox.SetItemChecked(i, true);
+            clGroupBox.SetItemChecked(2, true);
             FilterView();
         }
 

@@ -481,11 +481,10 @@ namespace DocLaunCS
 			if (df.SerchDocFile() == 0) {
 				err = df.SetupDocFileIO();
 				if (err == 0) {
-					int slots = df.GetTotalCount();
 					// The backup is refreshed only after a successful setup that holds at least
 					// one entry. An empty or failed register therefore never overwrites a good
 					// backup.
-					if (slots > 0) {
+					if (df.GetTotalCount() > 0) {
 						df.CopyDocToBack();
 					}
 				}
