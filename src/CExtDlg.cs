@@ -42,17 +42,17 @@ namespace DocLaunCS
         {
             int i;
             string sno = "";
-            string fn = "";
-            string sName = "";
+            string extfly = "";
+            string extline = "";
             // ExtInfo is read for indexes 1 to 99 and never for 0, so row r of the list view holds
             // entry r+1. Every later lookup using Items[iNo - 1] relies on this offset.
             for (i = 1; i < 100; i++)
             {
                 sno = string.Format("{0:d2}", i);
-                ExtSplit(m_pfm.ExtInfo[i], ref fn, ref sName);
+                ExtSplit(m_pfm.ExtInfo[i], ref extfly, ref extline);
                 ListViewItem li = new ListViewItem(sno);
-                li.SubItems.Add(fn);
-                li.SubItems.Add(sName);
+                li.SubItems.Add(extfly);
+                li.SubItems.Add(extline);
                 lvExtList.Items.AddRange(new ListViewItem[] {li });
             }
         }

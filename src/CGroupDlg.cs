@@ -468,13 +468,13 @@ namespace DocLaunCS
                         int i2, ret;
                         string comments = "";
                         // Up to 4000 documents of the source group can be collected in one pass.
-                        int[] tmpJPINs = new int[4000];
-                        // i2 is the number of entries filled in tmpJPINs.
-                        i2 = m_pfm.SptPickupRegEX(m_GrpPage, m_GnoSor, ref tmpJPINs);  // 対象任意のグループの有効なドキュメントの配列 をtmpJPINsに入れる
+                        int[] tmpRegs = new int[4000];
+                        // i2 is the number of entries filled in tmpRegs.
+                        i2 = m_pfm.SptPickupRegEX(m_GrpPage, m_GnoSor, ref tmpRegs);  // 対象任意のグループの有効なドキュメントの配列 をtmpJPINsに入れる
                         int regs = 0;
                         for (int i1 = 0; i1<i2; i1++)
                         {
-                            ret = m_pfm.SptUpdateAttEX(tmpJPINs[i1], true, m_GrpPage, mno, false, comments, false, "");
+                            ret = m_pfm.SptUpdateAttEX(tmpRegs[i1], true, m_GrpPage, mno, false, comments, false, "");
                             switch (ret)
                             {
                                 // 0 counts as moved, 1 reports the document as already in the
@@ -484,11 +484,11 @@ namespace DocLaunCS
                                     regs++;  // 成功回数
                                     break;
                                 case 1:
-                                    text1 = String.Format("登録番号 {0:d4} ドキュメントはすでに グループ番号 {1:d3} として登録されています。", tmpJPINs[i1], mno + m_GrpPage * 100);
+                                    text1 = String.Format("登録番号 {0:d4} ドキュメントはすでに グループ番号 {1:d3} として登録されています。", tmpRegs[i1], mno + m_GrpPage * 100);
                                     MessageBox.Show(text1, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     break;
                                 default:
-                                    text1 = String.Format("登録番号 {0:d4} ドキュメント書き換えでファイルアクセスエラーがありました。", tmpJPINs[i1]);
+                                    text1 = String.Format("登録番号 {0:d4} ドキュメント書き換えでファイルアクセスエラーがありました。", tmpRegs[i1]);
                                     MessageBox.Show(text1, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     break;
                             }

@@ -441,15 +441,15 @@ namespace DocLaunCS
 		// そうした方が早いだろうから。
 		private string GetMakeFolder(int ItemNum)
 		{
-			string wk4 = "";
+			string Info = "";
 			if (ItemNum >= 0 && ItemNum < 100) {
 				string sendinfo = m_SendInfo[ItemNum];
-				string[] retinf = sendinfo.Split('|');
-				if (retinf.Length == 2) {
-					wk4 = retinf[1];
+				string[] EachItem = sendinfo.Split('|');
+				if (EachItem.Length == 2) {
+					Info = EachItem[1];
 				}
 			}
-			return wk4;
+			return Info;
 		}
 
 		// Shownイベント

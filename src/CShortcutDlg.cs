@@ -178,11 +178,11 @@ namespace DocLaunCS
             if (ic > 0)
             {
                 // MultiSelect is off, so at most one row is selected.
-                int next = this.lvShortcut.SelectedIndices[0];
+                int current = this.lvShortcut.SelectedIndices[0];
 
-                this.nuDocumentNum.Value = System.Convert.ToInt32(this.lvShortcut.Items[next].SubItems[0].Text);
-                this.nuToolNum.Value = System.Convert.ToInt32(this.lvShortcut.Items[next].SubItems[1].Text);
-                this.txRegName.Text = this.lvShortcut.Items[next].SubItems[2].Text;
+                this.nuDocumentNum.Value = System.Convert.ToInt32(this.lvShortcut.Items[current].SubItems[0].Text);
+                this.nuToolNum.Value = System.Convert.ToInt32(this.lvShortcut.Items[current].SubItems[1].Text);
+                this.txRegName.Text = this.lvShortcut.Items[current].SubItems[2].Text;
             }
         }
 
@@ -215,11 +215,11 @@ namespace DocLaunCS
                 if (ic > 0)
                 {
 
-                    int next = this.lvShortcut.SelectedIndices[0];
+                    int current = this.lvShortcut.SelectedIndices[0];
 
-                    this.lvShortcut.Items[next].SubItems[0].Text = string.Format("{0:d4}" , dno);
-                    this.lvShortcut.Items[next].SubItems[1].Text = string.Format("{0:d}" , tno);
-                    this.lvShortcut.Items[next].SubItems[2].Text = this.txRegName.Text;
+                    this.lvShortcut.Items[current].SubItems[0].Text = string.Format("{0:d4}" , dno);
+                    this.lvShortcut.Items[current].SubItems[1].Text = string.Format("{0:d}" , tno);
+                    this.lvShortcut.Items[current].SubItems[2].Text = this.txRegName.Text;
                 }
                 else
                 {

@@ -84,13 +84,13 @@ namespace DocLaunCS
                 {
                     fs = new FileStream(path, FileMode.Open, FileAccess.Read);
                     br = new BinaryReader(fs);
-                    string text1 = br.ReadString();
+                    string hed = br.ReadString();
                     // The header string ends in a three-digit version, "001" for files this class
                     // writes; a shorter header throws here and gives -1.
-                    int ver1 = Convert.ToInt32(text1.Substring(19, 3));
+                    int verno = Convert.ToInt32(hed.Substring(19, 3));
 
                     // Files whose version is 0 are opened but yield no records.
-                    if (ver1 >= 1)
+                    if (verno >= 1)
                     {
                         int datnum = br.ReadInt32();
                         for (int i = 0; i < datnum; i++)

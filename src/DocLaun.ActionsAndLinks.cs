@@ -380,7 +380,7 @@ namespace DocLaunCS
 		private void meMakeShortcut_Click(object sender, System.EventArgs e)
 		{
 			int			i ;
-			string		lname = "" ;
+			string		ext = "" ;
 			if( lvDocView.SelectedIndices.Count > 0 )
 			{
 				i = this.lvDocView.SelectedIndices[0];
@@ -397,11 +397,11 @@ namespace DocLaunCS
 					{
 						// "\\" marks a folder entry, so the later shortcut code opens it with
 						// Explorer.
-						lname = "\\";
+						ext = "\\";
 					}
 					else
 					{
-						lname = lvDocView.Items[i].SubItems[2].Text;
+						ext = lvDocView.Items[i].SubItems[2].Text;
 					}
 					CMakeShotcutDlg smf = new CMakeShotcutDlg();
 					smf.DocumentName = lvDocView.Items[i].SubItems[3].Text;
@@ -441,7 +441,7 @@ namespace DocLaunCS
 						string ShortCutFolder = System.Environment.GetFolderPath( Environment.SpecialFolder.DesktopDirectory );
 						string sMakePath = string.Format( @"{0}\{1}.lnk", ShortCutFolder, smf.ShotcutName );
 						mm_ShotcutPos = smf.MakePos;
-						int	tArkId = smf.ToolPos ;
+						int	toolPos = smf.ToolPos ;
 						bool	flgOK = true ;
 						// MakePos 0 means the desktop; any other value means a chosen folder.
 						if( smf.MakePos != 0 )
@@ -503,9 +503,9 @@ namespace DocLaunCS
 							IWshRuntimeLibrary.WshShortcut sc = (IWshRuntimeLibrary.WshShortcut)wShell.CreateShortcut(sMakePath);
 							// ToolPos 0 opens the document directly; 1 to 4 select one of the four
 							// tools of its file type.
-							if( tArkId == 0 )
+							if( toolPos == 0 )
 							{
-								if( lname == "\\" )
+								if( ext == "\\" )
 								{
 									sc.TargetPath = "\"%windir%\\explorer.exe\"";
 									sc.Arguments = "\"" + srcInfo + "\"";
@@ -519,8 +519,8 @@ namespace DocLaunCS
 							{
 								string	Args = "" ;
 								// ToolPos is 1-based while the tool array is 0-based.
-								string	Para = ri.m_refitem[tArkId - 1].toolpara.Trim();
-								string	Path = ri.m_refitem[tArkId - 1].toolpath.Trim();
+								string	Para = ri.m_refitem[toolPos - 1].toolpara.Trim();
+								string	Path = ri.m_refitem[toolPos - 1].toolpath.Trim();
 								// A tool path starting with "*" means the document is opened
 								// directly rather than with the tool.
 								if( Path.StartsWith("*") == true )
@@ -672,7 +672,7 @@ namespace DocLaunCS
 		{
 			int		iRet = -1 ;
 			int		i , DocId ;
-			string	lname = "" ;
+			string	ext = "" ;
 			// DocIndex is a position within the selection, not within the list.
 			i = this.lvDocView.SelectedIndices[DocIndex];
 			DocId	 = System.Convert.ToInt32( lvDocView.Items[i].SubItems[0].Text );
@@ -684,11 +684,11 @@ namespace DocLaunCS
 			{
 				if( nMaster == 0 )
 				{
-					lname = "\\";
+					ext = "\\";
 				}
 				else
 				{
-					lname = lvDocView.Items[i].SubItems[2].Text;
+					ext = lvDocView.Items[i].SubItems[2].Text;
 				}
 				CSendShotcutDlg ssc = new CSendShotcutDlg();
 				ssc.DocumentName = lvDocView.Items[i].SubItems[3].Text;
@@ -718,7 +718,7 @@ namespace DocLaunCS
 				// The full dialog appears for the first selected item and whenever the kind of
 				// item differs from the previous one.
 				if( DocIndex == 0 ||
-					mm_ForeExt != lname )
+					mm_ForeExt != ext )
 				{
 					DlgReply = ssc.ShowDialog() ;
 				}
@@ -735,11 +735,11 @@ namespace DocLaunCS
 				{
 					// Kind and tool are remembered only after OK, so a cancelled dialog does not
 					// change what the next item inherits.
-					mm_ForeExt = lname ;
+					mm_ForeExt = ext ;
 					mm_ForeToolPos = ssc.ToolPos ;
 					string ShortCutFolder = System.Environment.GetFolderPath( Environment.SpecialFolder.DesktopDirectory );
 					string sMakePath = string.Format( @"{0}\{1}.lnk", ShortCutFolder, ssc.ShotcutName );
-					int	tArkId = ssc.ToolPos ;
+					int	toolPos = ssc.ToolPos ;
 					bool	flgOK = true ;
 					// The send-to dialog always asks for a folder; the desktop is used only when
 					// the user accepts the fallback.
@@ -793,9 +793,9 @@ namespace DocLaunCS
 					{
 						IWshRuntimeLibrary.WshShellClass wShell = new IWshRuntimeLibrary.WshShellClass();
 						IWshRuntimeLibrary.WshShortcut sc = (IWshRuntimeLibrary.WshShortcut)wShell.CreateShortcut(sMakePath);
-						if( tArkId == 0 )
+						if( toolPos == 0 )
 						{
-							if( lname == "\\" )
+							if( ext == "\\" )
 							{
 								sc.TargetPath = "\"%windir%\\explorer.exe\"";
 								sc.Arguments = "\"" + srcInfo + "\"";
@@ -808,8 +808,8 @@ namespace DocLaunCS
 						else
 						{
 							string	Args = "" ;
-							string	Para = ri.m_refitem[tArkId - 1].toolpara.Trim();
-							string	Path = ri.m_refitem[tArkId - 1].toolpath.Trim();
+							string	Para = ri.m_refitem[toolPos - 1].toolpara.Trim();
+							string	Path = ri.m_refitem[toolPos - 1].toolpath.Trim();
 							if( Path.StartsWith("*") == true )
 							{
 								sc.TargetPath = "\"" + srcInfo + "\"";
@@ -856,7 +856,7 @@ namespace DocLaunCS
 		{
 			int		j ;
 			int		iRtn = 0 ;
-			int		iRdy = 0 ;
+			int		iErrCnt = 0 ;
 			string	errmsg = "" ;
 
 			if( this.lvDocView.SelectedIndices.Count > 0 )
@@ -868,8 +868,8 @@ namespace DocLaunCS
 					iRtn = ProcLinkSendTo( j ) ;
 					if( iRtn < 0 )
 					{
-						iRdy++ ;
-						errmsg = string.Format( "リンク転送に失敗したものがあります。({0}件)", iRdy );
+						iErrCnt++ ;
+						errmsg = string.Format( "リンク転送に失敗したものがあります。({0}件)", iErrCnt );
 						break ;
 					}
 				}

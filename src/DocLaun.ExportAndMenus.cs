@@ -347,18 +347,18 @@ namespace DocLaunCS // Ver1.24対応
             FileStream fs = null;
             BinaryReader br = null;
             byte[] bData = null;
-            long filedata;
+            long filesize;
             if (File.Exists(fileName))
             {
                 try
                 {
                     fs = new FileStream(fileName, FileMode.Open);                    
-                    filedata = fs.Length;
+                    filesize = fs.Length;
                     br = new BinaryReader(fs);
                     // The cast to int limits the read to files under 2 GB, which is more than a
                     // log of this kind reaches.
-                    bData = br.ReadBytes((int)filedata);
-                    s = System.Text.Encoding.GetEncoding("shift-jis").GetString(bData, 0, (int)filedata);
+                    bData = br.ReadBytes((int)filesize);
+                    s = System.Text.Encoding.GetEncoding("shift-jis").GetString(bData, 0, (int)filesize);
                     // Both streams are closed and set to null before the dialog opens, so the log
                     // file is not held open while the dialog is showing, and the cleanup at the
                     // end of the method does nothing.
@@ -394,9 +394,9 @@ namespace DocLaunCS // Ver1.24対応
 
         private void meAddRegist_Click(object sender, EventArgs e)
         {
-            // Page 2 of clGroupBox is the fixed entry whose check decides whether newly added
-            // items appear in the current view.
-            int Gpage = 2;  // 固定付加設定 1つ目
+            // Item 2 of clGroupBox, the first group row after the two fixed entries, decides by
+            // its check whether newly added items appear in the current view.
+            int GrpIndex = 2;  // 固定付加設定 1つ目
             int i, lvItemIndex, ret, docno;
             string lvtext, filepath = "";
             int cnt = 0;
@@ -436,7 +436,7 @@ namespace DocLaunCS // Ver1.24対応
                         info.Comment = lvDocView.Items[lvItemIndex].SubItems[4].Text;
                         ret = df.UpdateMasterEX(info.RegNum, false, 0, 0, true, info.Comment, false, "");
                         cnt++;
-                        if (clGroupBox.GetItemChecked(Gpage))
+                        if (clGroupBox.GetItemChecked(GrpIndex))
                         {
                             AddListView(0, info);
                         }

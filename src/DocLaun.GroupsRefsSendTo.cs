@@ -482,19 +482,19 @@ namespace DocLaunCS
            int    rc = 0;
            string[] sizestr = {"通常画面", "最小化","最大化"};
 
-           CRefItem m_Ref;
-           m_Ref = m_Refdata.Select(ext);
+           CRefItem pitem;
+           pitem = m_Refdata.Select(ext);
 
-           if(m_Ref != null)
+           if(pitem != null)
            {
               for(int i=0; i<4; i++)
               {
-                tooldata[0,i] = m_Ref.m_refitem[i].refname;
-                tooldata[1,i] = m_Ref.m_refitem[i].toolpath;
-                tooldata[2,i] = m_Ref.m_refitem[i].toolpara;
-                tooldata[3,i] = m_Ref.m_refitem[i].tooldir;
-                tooldata[4,i] = m_Ref.m_refitem[i].toolicon;
-                tooldata[5,i] = sizestr[m_Ref.m_refitem[i].toolsize];
+                tooldata[0,i] = pitem.m_refitem[i].refname;
+                tooldata[1,i] = pitem.m_refitem[i].toolpath;
+                tooldata[2,i] = pitem.m_refitem[i].toolpara;
+                tooldata[3,i] = pitem.m_refitem[i].tooldir;
+                tooldata[4,i] = pitem.m_refitem[i].toolicon;
+                tooldata[5,i] = sizestr[pitem.m_refitem[i].toolsize];
               }
 
            }else
@@ -523,7 +523,7 @@ namespace DocLaunCS
             int        isel;
             string     ext;
 
-            CRefExtDlg ExtDlg = new CRefExtDlg();
+            CRefExtDlg RefExtDlg = new CRefExtDlg();
             structINDEX inf = new structINDEX();
 
             int listCount = lvDocView.SelectedIndices.Count;
@@ -547,20 +547,20 @@ namespace DocLaunCS
                     ext = inf.Ext;
                  }
 
-                 ExtDlg.RefExt = ext;
-                 ExtDlg.pfm = this;
-                 ExtDlg.LeftPos = this.Left + 64;
-                 ExtDlg.TopPos  = this.Top;
+                 RefExtDlg.RefExt = ext;
+                 RefExtDlg.pfm = this;
+                 RefExtDlg.LeftPos = this.Left + 64;
+                 RefExtDlg.TopPos  = this.Top;
 
-                 ExtDlg.ShowDialog();
+                 RefExtDlg.ShowDialog();
                 
                  if(RetDlg == 0)
                  {
                     /* ボタン表示用のプログラムコード書き換え対応 */
                     SetToolButtons(ext);
                     /*--*/
-                    string refname = m_selfpath + "\\" + m_fileref;
-                    rc = RefWrite(refname);
+                    string pathname = m_selfpath + "\\" + m_fileref;
+                    rc = RefWrite(pathname);
                  }
 
                 }
@@ -961,8 +961,8 @@ namespace DocLaunCS
             if(RetDlg == 0)
             {
                 SetupSendInfo();
-                string SendDlgname = m_selfpath + "\\" + m_filesend;
-                SendToWrite(@SendDlgname);
+                string pathname = m_selfpath + "\\" + m_filesend;
+                SendToWrite(pathname);
             }
         }
 

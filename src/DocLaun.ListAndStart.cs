@@ -292,7 +292,7 @@ namespace DocLaunCS
         /// </summary>
         private void AddDocumentGroups(string[] paths)
         {
-            int regnum = 0;
+            int regcnt = 0;
             int chkcnt = clGroupBox.Items.Count;
             // GetGroupChecked fills at most one entry per list item, so sizing the array to the
             // item count keeps it in bounds.
@@ -301,17 +301,17 @@ namespace DocLaunCS
 
             if (cnt == 0)
             {
-                regnum = AddDocument(m_CurGrpPage, 0, paths);
+                regcnt = AddDocument(m_CurGrpPage, 0, paths);
             }
             else if (cnt == 1)
             {
                 if (chknum[0] > 0)
                 {
-                    regnum = AddDocument(m_CurGrpPage, chknum[0], paths);
+                    regcnt = AddDocument(m_CurGrpPage, chknum[0], paths);
                 }
                 else
                 {
-                    regnum = AddDocument(m_CurGrpPage, 0, paths);
+                    regcnt = AddDocument(m_CurGrpPage, 0, paths);
                 }
             }
             else if (cnt >= 2)
@@ -356,8 +356,8 @@ namespace DocLaunCS
                             // Drops the page part again: "207" becomes group 7, because
                             // AddDocument takes the page separately.
                             newgrpno = newgrpno % 100;
-                            regnum = AddDocument(m_CurGrpPage, newgrpno, paths);
-                            if (regnum > 0)
+                            regcnt = AddDocument(m_CurGrpPage, newgrpno, paths);
+                            if (regcnt > 0)
                             {
                                 for (int j = 0; j < m_NewRegCount; j++)
                                 {
@@ -754,13 +754,13 @@ namespace DocLaunCS
         private void FilterView()
         {
             bool falg = false;
-            int j, cnt1, cnt2;
+            int j, extno, cnt2;
             string filter = "";
             foreach (int c in clExtBox.CheckedIndices)
             {
                 string item = (string)clExtBox.Items[c];
-                cnt1 = Convert.ToInt32(item.Substring(0, 2));
-                string src = ExtInfo[cnt1];
+                extno = Convert.ToInt32(item.Substring(0, 2));
+                string src = ExtInfo[extno];
                 string[] tmp = src.Split(new char[] { '/' });
                 cnt2 = tmp.Length;
                 if (cnt2 >= 2)
@@ -950,24 +950,24 @@ namespace DocLaunCS
         {
             CRefItem pitem = null;
             int retcode = 0;
-            string megs;
+            string para;
             string str;
             string path;
             string targ;
-            string tools = "";
+            string msg = "";
             targ = argument.Trim();
             if (toolno < 1 || toolno > 4)
             {
-                tools = "下記ツール番号は不当です。\r\n";
-                tools += string.Format("Tool No. [{0}]", toolno);
-                MessageBox.Show(tools, "エラー・警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                msg = "下記ツール番号は不当です。\r\n";
+                msg += string.Format("Tool No. [{0}]", toolno);
+                MessageBox.Show(msg, "エラー・警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 retcode = -1;
             }
             else if (!File.Exists(targ) && !Directory.Exists(targ))
             {
-                tools = "下記ドキュメントファイルにアクセスできません。削除された可能性があります。\r\n";
-                tools += string.Format("[{0}]", targ);
-                MessageBox.Show(tools, "エラー・警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                msg = "下記ドキュメントファイルにアクセスできません。削除された可能性があります。\r\n";
+                msg += string.Format("[{0}]", targ);
+                MessageBox.Show(msg, "エラー・警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 retcode = -5;
             }
             else
@@ -982,16 +982,16 @@ namespace DocLaunCS
                 }
                 if (pitem == null)
                 {
-                    tools = "下記拡張子が登録されていません。\r\n";
-                    tools += string.Format("[{0}]", ext);
-                    MessageBox.Show(tools, "エラー・警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    msg = "下記拡張子が登録されていません。\r\n";
+                    msg += string.Format("[{0}]", ext);
+                    MessageBox.Show(msg, "エラー・警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     retcode = -3;
                 }
                 else if (pitem.m_refitem[toolno - 1].refname.Length <= 0)
                 {
-                    tools = "下記ツール番号に対するツールが登録されていません。\r\n";
-                    tools += string.Format("Tool No. [{0}]", toolno);
-                    MessageBox.Show(tools, "エラー・警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    msg = "下記ツール番号に対するツールが登録されていません。\r\n";
+                    msg += string.Format("Tool No. [{0}]", toolno);
+                    MessageBox.Show(msg, "エラー・警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     retcode = -2;
                 }
                 else
@@ -1002,10 +1002,10 @@ namespace DocLaunCS
                     if (path.StartsWith("*"))
                     {
                         path = targ;
-                        megs = pitem.m_refitem[toolno - 1].toolpara.Trim();
-                        if (megs.Length > 0)
+                        para = pitem.m_refitem[toolno - 1].toolpara.Trim();
+                        if (para.Length > 0)
                         {
-                            str = megs;
+                            str = para;
                         }
                         else
                         {
@@ -1016,22 +1016,22 @@ namespace DocLaunCS
                     {
                         if (!File.Exists(path))
                         {
-                            tools = "下記ツールファイルにアクセスできません。削除された可能性があります。\r\n";
-                            tools += string.Format("[{0}]", path);
-                            MessageBox.Show(tools, "エラー・警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            msg = "下記ツールファイルにアクセスできません。削除された可能性があります。\r\n";
+                            msg += string.Format("[{0}]", path);
+                            MessageBox.Show(msg, "エラー・警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             retcode = -4;
                             return retcode;
                         }
-                        megs = pitem.m_refitem[toolno - 1].toolpara.Trim();
-                        if (megs.Length > 0)
+                        para = pitem.m_refitem[toolno - 1].toolpara.Trim();
+                        if (para.Length > 0)
                         {
                             // '%' in the parameters is replaced by the target path. If there is no
                             // '%', the length stays the same, and the target is added at the end:
                             // "/r" becomes "/r C:\a.txt".
-                            str = megs.Replace("%", targ);
-                            if (str.Length == megs.Length)
+                            str = para.Replace("%", targ);
+                            if (str.Length == para.Length)
                             {
-                                str = megs + " " + targ;
+                                str = para + " " + targ;
                             }
                         }
                         else
@@ -1061,9 +1061,9 @@ namespace DocLaunCS
                     }
                     catch (Exception)
                     {
-                        tools = "下記ツールを起動できませんでした。\r\n";
-                        tools += string.Format("[{0}]", path);
-                        MessageBox.Show(tools, "エラー・警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        msg = "下記ツールを起動できませんでした。\r\n";
+                        msg += string.Format("[{0}]", path);
+                        MessageBox.Show(msg, "エラー・警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         retcode = -6;
                         return retcode;
                     }

@@ -354,11 +354,11 @@ namespace DocLaunCS
         /// <summary>
         ///フォルダ名と名前カプラを書合わせて最終フォルダ名をつくる
         /// </summary>
-        /// <param name="MplusFolder">フォルダ</param>
+        /// <param name="Folder">フォルダ</param>
         /// <param name="FileShi">名前も可</param>
         /// <param name="Ext">カプラ</param>
         /// <returns>string</returns>
-        private string DirectoryCoupling(string MplusFolder, string FileShi, string Ext)
+        private string DirectoryCoupling(string Folder, string FileShi, string Ext)
         {
             string st = "";
             // With both name and extension present the result is folder\\name.ext; with only a
@@ -367,29 +367,29 @@ namespace DocLaunCS
             // "D:\\out" + "a" + "txt" gives "D:\\out\\a.txt".
             if (FileShi.Length > 0 && Ext.Length > 0)
             {
-                if (MplusFolder.EndsWith("\\"))
+                if (Folder.EndsWith("\\"))
                 {
-                    st = MplusFolder + FileShi + "." + Ext;
+                    st = Folder + FileShi + "." + Ext;
                 }
                 else
                 {
-                    st = MplusFolder + "\\" + FileShi + "." + Ext;
+                    st = Folder + "\\" + FileShi + "." + Ext;
                 }
             }
             else if (FileShi.Length > 0)
             {
-                if (MplusFolder.EndsWith("\\"))
+                if (Folder.EndsWith("\\"))
                 {
-                    st = MplusFolder + FileShi;
+                    st = Folder + FileShi;
                 }
                 else
                 {
-                    st = MplusFolder + "\\" + FileShi;
+                    st = Folder + "\\" + FileShi;
                 }
             }
             else
             {
-                st = MplusFolder;
+                st = Folder;
             }
             return st;
         }   
@@ -1055,52 +1055,52 @@ namespace DocLaunCS
             string txFullPath = "";
             DialogResult dlgret;
             System.IO.FileStream st1 = null;
-            System.IO.BinaryWriter br1 = null;
+            System.IO.BinaryWriter bw1 = null;
             // 処理対象グループを取得する --
             max = clGroupBox.Items.Count;
-            int[] regs = new int[max];
-            // The returned count picks the file name. regs[0] of -2 means broken links, -1 means
+            int[] grps = new int[max];
+            // The returned count picks the file name. grps[0] of -2 means broken links, -1 means
             // all, and 0 to 99 indexes GroupInfo.
-            int optGroup = GetGroupChecked(ref regs);
+            int gcnt = GetGroupChecked(ref grps);
             // --
             saveFileDialog1.AddExtension = true;
             saveFileDialog1.OverwritePrompt = true;
             saveFileDialog1.Title = "登録されている【ドキュメント】のエクスポート";
-            switch (optGroup)
+            switch (gcnt)
             {
                 case 0:
                     saveFileDialog1.FileName = "登録ドキュメント.csv";
                     break;
                 case 1:
                     {
-                        if (regs[0] == -2)
+                        if (grps[0] == -2)
                         {
                             saveFileDialog1.FileName = "登録ドキュメント(リンク切れ).csv";
                         }
-                        if (regs[0] == -1)
+                        if (grps[0] == -1)
                         {
                             saveFileDialog1.FileName = "登録ドキュメント(全て).csv";
                         }
-                        if (regs[0] >= 0 && regs[0] < 100)
+                        if (grps[0] >= 0 && grps[0] < 100)
                         {
-                            temp = string.Format("登録ドキュメント({0}).csv", GroupInfo[regs[0]]);
+                            temp = string.Format("登録ドキュメント({0}).csv", GroupInfo[grps[0]]);
                             saveFileDialog1.FileName = temp;
                         }
                     }
                     break;
                 default:
                     {
-                        if (regs[0] == -2)
+                        if (grps[0] == -2)
                         {
                             saveFileDialog1.FileName = "登録ドキュメント(リンク切れ・他).csv";
                         }
-                        if (regs[0] == -1)
+                        if (grps[0] == -1)
                         {
                             saveFileDialog1.FileName = "登録ドキュメント(全て).csv";
                         }
-                        if (regs[0] >= 0 && regs[0] < 100)
+                        if (grps[0] >= 0 && grps[0] < 100)
                         {
-                            temp = string.Format("登録ドキュメント({0}・他).csv", GroupInfo[regs[0]]);
+                            temp = string.Format("登録ドキュメント({0}・他).csv", GroupInfo[grps[0]]);
                             saveFileDialog1.FileName = temp;
                         }
                     }
@@ -1116,7 +1116,7 @@ namespace DocLaunCS
                     // FileMode.Create truncates an existing file; overwriting was already
                     // confirmed by the dialog.
                     st1 = new System.IO.FileStream(txFullPath, FileMode.Create);
-                    br1 = new BinaryWriter(st1);
+                    bw1 = new BinaryWriter(st1);
                     temp = "";
                     max = lvDocView.Columns.Count;
                     // 見出しを書き込む
@@ -1134,10 +1134,10 @@ namespace DocLaunCS
                         }
                     }
                     temp += "\r\n";
-                    byte[] ret;
+                    byte[] bytes;
                     // Each line is written as Shift-JIS bytes with no byte-order mark.
-                    ret = System.Text.Encoding.GetEncoding("shift-jis").GetBytes(temp);
-                    br1.Write(ret);
+                    bytes = System.Text.Encoding.GetEncoding("shift-jis").GetBytes(temp);
+                    bw1.Write(bytes);
                     // 文書情報を書き込む
                     int itemmax = lvDocView.Items.Count;
                     for (i = 0; i < itemmax; i++)
@@ -1153,8 +1153,8 @@ namespace DocLaunCS
                             }
                         }
                         temp += "\r\n";
-                        ret = System.Text.Encoding.GetEncoding("shift-jis").GetBytes(temp);
-                        br1.Write(ret);
+                        bytes = System.Text.Encoding.GetEncoding("shift-jis").GetBytes(temp);
+                        bw1.Write(bytes);
                     }
                     temp = string.Format("{0}への\r\nエクスポートが完了しました。", txFullPath);
                     MessageBox.Show(temp, "エクスポート完了通知",
@@ -1169,9 +1169,9 @@ namespace DocLaunCS
 
             }
             // 
-            if (br1 != null)
+            if (bw1 != null)
             {
-                br1.Close();  // BinaryWriter
+                bw1.Close();  // BinaryWriter
             }
             if (st1 != null)
             {

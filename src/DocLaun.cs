@@ -609,10 +609,10 @@ namespace DocLaunCS
 			// because Substring and Convert.ToInt32 do not tolerate it.
 			int pos = System.Convert.ToInt32(name.Substring(0, 4));
 			int kind = System.Convert.ToInt32(name.Substring(5, 1));
-			int no = DocStart(pos, kind);
+			int rc = DocStart(pos, kind);
 			// The window is minimized only when DocStart returns a non-negative number and the
 			// to-minimize option is on.
-			if (no >= 0) {
+			if (rc >= 0) {
 				if (DocLaunCfgs.flgToMini) {
 					WindowState = FormWindowState.Minimized;
 				}
