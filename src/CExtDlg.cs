@@ -246,7 +246,7 @@ namespace DocLaunCS
         private void btOK_Click(object sender, EventArgs e)
         {
             int i;
-            string s = ""; ;
+            string s = "";
             if (m_flgDownBt)
             {
                 DialogResult dret;

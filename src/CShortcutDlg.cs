@@ -109,7 +109,7 @@ namespace DocLaunCS
                 // is larger than the work area, x or y turns negative and the position is left
                 // unchanged.
                 int x = (rect.Width - Size.Width) / 2;
-                int y = (Screen.PrimaryScreen.WorkingArea.Height - Size.Height) / 2; ;
+                int y = (Screen.PrimaryScreen.WorkingArea.Height - Size.Height) / 2;
 
                 if (x >= 0 && y >= 0)
                 {

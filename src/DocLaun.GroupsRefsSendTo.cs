@@ -787,17 +787,17 @@ namespace DocLaunCS
                 sp.Path = fullPath;
                 df.SplitPath(ref sp);
                 // The file name is dropped, so only the containing folder is opened.
-                fullPath = @sp.Media + @sp.Folder;
+                fullPath = sp.Media + sp.Folder;
 
-                if(System.IO.Directory.Exists(@fullPath))
+                if(System.IO.Directory.Exists(fullPath))
                 {
-                   rc = StartOpenFolder(@fullPath);
+                   rc = StartOpenFolder(fullPath);
                    if(rc == 0){
                       count++;
                    }
                 }else
                 {
-                    errmsg  = string.Format("指定ファイルの保存フォルダにアクセスできません" + "\r\n" + "{0}" + "\r\n\r\n",@fullPath);
+                    errmsg  = string.Format("指定ファイルの保存フォルダにアクセスできません" + "\r\n" + "{0}" + "\r\n\r\n",fullPath);
                     errmsg += "OK : 複数項目指定の場合、続きを行う" + "\r\n";
                     errmsg += "Cancel : 複数項目指定の場合、残りの処理は行わない";
                     DialogResult mbmod;
@@ -831,14 +831,14 @@ namespace DocLaunCS
 
             // UNC paths (starting with "\\") always go to the system association, even when an
             // external filer is configured.
-            if(DocLaunCfgs.swExFileMg == true && System.IO.File.Exists(@DocLaunCfgs.pathExFileMg) && !path.StartsWith(@"\\"))
+            if(DocLaunCfgs.swExFileMg == true && System.IO.File.Exists(DocLaunCfgs.pathExFileMg) && !path.StartsWith(@"\\"))
             {   /* 外部ファイラー指定がチェッされていて、かつ、外部ファイラープログラムファイルが存在する */
                 try
                 {
                   Process p = new Process();
                   p.StartInfo.FileName  = DocLaunCfgs.pathExFileMg;
                   // The path is quoted so that spaces in it reach the filer as a single argument.
-                  p.StartInfo.Arguments = "\"" + @path + "\"";
+                  p.StartInfo.Arguments = "\"" + path + "\"";
 
                   // Size code 1 means minimized, 2 means maximized, and anything else means
                   // normal. These are the same codes used for tools.
@@ -861,7 +861,7 @@ namespace DocLaunCS
                   errmsg  = string.Format("ファイルのアクセスエラーが生じました。" + "\r\n" +
                                           "ツールパス名:{0}" + "\r\n" + 
                                           "ドキュメントパス名:{1}" + "\r\n\r\n",
-                                            DocLaunCfgs.pathExFileMg,@path);
+                                            DocLaunCfgs.pathExFileMg,path);
                   errmsg += "この処理をキャンセルします。";
                   MessageBox.Show(errmsg, "エラー・確認",
                                   MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -878,7 +878,7 @@ namespace DocLaunCS
                   Process p = new Process();
                   // With no filer, the folder path itself is started, so the shell's default
                   // handler opens it.
-                  p.StartInfo.FileName  = @path;
+                  p.StartInfo.FileName  = path;
                   p.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
                   p.Start();
 
@@ -886,7 +886,7 @@ namespace DocLaunCS
                 {
                   errmsg  = string.Format("ファイルのアクセスエラーが生じました。" + "\r\n" +
                                           "ドキュメントパス名:{0}" + "\r\n\r\n",
-                                            @path);
+                                            path);
                   errmsg += "この処理をキャンセルします。";
                   MessageBox.Show(errmsg, "エラー・確認",
                                   MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -1039,7 +1039,7 @@ namespace DocLaunCS
 
             try
             {
-                fs = new FileStream(@pathname, FileMode.Open);
+                fs = new FileStream(pathname, FileMode.Open);
                 br = new BinaryReader(fs);
 
                 ln = br.ReadInt32();

@@ -458,7 +458,7 @@ namespace DocLaunCS
             Cursor = Cursors.WaitCursor;
             lvDocView.Items.Clear();
             lvDocView.BeginUpdate();
-            laStaCurrentStatus.Text = string.Format("登録ドキュメント検出中");
+            laStaCurrentStatus.Text = "登録ドキュメント検出中";
             Application.DoEvents();
             if (exts == null)
             {

@@ -591,7 +591,7 @@ namespace DocLaunCS
 				}
 			}
 
-			// 機能56：　通知受信合図用の表示
+			// 通知受信合図用の表示
 			if (DocLaunCfgs.flgRxAccSw) {
 				TimingTimer.Interval = 500;
 				TimingTimer.Enabled = true;
@@ -764,7 +764,7 @@ namespace DocLaunCS
 				bw.Write(DocLaunCfgs.CRxMsgDlgTop);
 				bw.Write(DocLaunCfgs.CRxMsgDlgLeft);
 
-				bw.Write(DocLaunCfgs.FlgAddName);	// 67 ドキュメントファイル登録 終了時の 選択項目に加える
+				bw.Write(DocLaunCfgs.FlgAddName);	// ドキュメントファイル登録 終了時の 選択項目に加える
 			}
 			catch (System.Exception) {
 				string pss = "環境ファイル書き込み時でアクセスエラーが発生しました。";

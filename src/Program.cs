@@ -37,7 +37,7 @@ namespace DocLaunCS
                 if (ct > 1) {
                     string msg = string.Format("重複起動です。\r\n\r\nプロセス名\t[{0}]\r\nタイトル名\t[{1}]\r\nファイル名\t[{2}]",processName,sTitle,filenameU);
                     MessageBox.Show(msg,"DocLaunCS : 同一フォルダ内の重複起動は禁止です", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    return; ;
+                    return;
                 } else {
                     //単発の起動の時は正常処理
                     Application.EnableVisualStyles();
