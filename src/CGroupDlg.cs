@@ -470,7 +470,7 @@ namespace DocLaunCS
                         // Up to 4000 documents of the source group can be collected in one pass.
                         int[] tmpRegs = new int[4000];
                         // i2 is the number of entries filled in tmpRegs.
-                        i2 = m_pfm.SptPickupRegEX(m_GrpPage, m_GnoSor, ref tmpRegs);  // 対象任意のグループの有効なドキュメントの配列 をtmpJPINsに入れる
+                        i2 = m_pfm.SptPickupRegEX(m_GrpPage, m_GnoSor, ref tmpRegs);  // 対象任意のグループの有効なドキュメントの配列 をtmpRegsに入れる
                         int regs = 0;
                         for (int i1 = 0; i1<i2; i1++)
                         {
